@@ -1,0 +1,58 @@
+using System.Collections.Generic;
+
+namespace LMSOffice
+{
+    /// <summary>
+    /// Logica di interazione per LMSOExcel.xaml
+    /// </summary>
+    public partial class LMSOExcel : LMSOOfficeApp
+    {
+        private sealed partial class FormulaConditionCheck
+        {
+            /// <summary>
+            /// Value2 is tested after FormulaLocal, so when both are non-null its verdict
+            /// overwrites the formula verdict. The flag is left unchanged only when both are null.
+            /// </summary>
+            internal void CheckCondition(string condition)
+            {
+                if (range.FormulaLocal != null)
+                {
+                    gol.v.bCorrect = range.FormulaLocal.ToString().Contains(condition);
+                }
+                if (range.Value2 != null)
+                {
+                    gol.v.bCorrect = range.Value2.ToString().Contains(condition);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Duplicate captions are appended again.
+        /// </summary>
+        private sealed class WindowCaptionCollector
+        {
+            public List<string> listFilesWord;
+            public ap parentScope;
+
+            internal void AddWindowCaption(string file)
+            {
+                // The window is looked up by name three times; a missing or null caption skips the
+                // add, and an empty caption is also skipped.
+                if (parentScope.gmq.excel.Application.Windows[file.ToString()].Caption != null)
+                {
+                    if (!string.IsNullOrEmpty(parentScope.gmq.excel.Application.Windows[file.ToString()].Caption.ToString()))
+                    {
+                        listFilesWord.Add(parentScope.gmq.excel.Application.Windows[file.ToString()].Caption.ToString());
+                    }
+                }
+            }
+        }
+
+        private sealed partial class SheetDataLists
+        {
+            public List<string> ContenganFormula;
+            public List<string> DataOrdering;
+            public List<string> Ordendatos;
+        }
+    }
+}
