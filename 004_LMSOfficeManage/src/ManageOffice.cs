@@ -308,7 +308,7 @@ namespace LMSOfficeManage
 
             using (RegistryKey keyDisplayName = uninstallKey.OpenSubKey(string.Format(@"{0}", officeInfo.BuildKeyToFindPlatform(is64bits)), false))
             {
-                if (uninstallKey != null)
+                if (keyDisplayName != null)
                 {
                     officeInfo.Platform = is64bits ? "x64" : "x86";
                     return true;

@@ -60,8 +60,8 @@ namespace LMSOfficeManage
         private void RunCommand(string argument)
         {
             Process Proc = new Process();
-            Proc.StartInfo.WorkingDirectory = string.Format("\"{0}\"", C2RClientPath);
-            Proc.StartInfo.FileName = string.Format("\"{0}\\{1}\"", C2RClientPath, "OfficeC2RClient.exe");
+            Proc.StartInfo.WorkingDirectory = C2RClientPath;
+            Proc.StartInfo.FileName = System.IO.Path.Combine(C2RClientPath, "OfficeC2RClient.exe");
             Proc.StartInfo.Arguments = argument;
 
             Proc.Start();
