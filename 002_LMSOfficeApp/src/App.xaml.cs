@@ -205,6 +205,9 @@ namespace LMSOfficeApp
                             Data.idVersion = 1;
                         Application.Current.ShutdownMode = ShutdownMode.OnLastWindowClose;
                         ShowCompatibilityWindow(Data, true);
+                        // The link opens only the checker, so the app ends once it is done.
+                        Application.Current.Shutdown();
+                        SysGlobal.bIsClosing = true;
                         break;
                     default:
                         if (!ValidateWorkingPath(Data))
@@ -388,6 +391,17 @@ namespace LMSOfficeApp
             else if (version != "NotAllowed")
             {
                 UserOfficeInfo userOfficeInfo = new UserOfficeInfo(WinCheckCompatibility.GetOfficeInfo());
+                // As in WinSettings' checker, an installed Office that is not compatible opens the
+                // checker; before an exam only until the learner ticks "Do not show again".
+                if (userOfficeInfo.IsOfficeInstalled && !userOfficeInfo.IsCompatible
+                    && (loadedFromWebApp || !Settings.Default.OfficeCompatibilityNotShowAgain))
+                {
+                    new WinCheckCompatibility() { Data = Data, LoadedFromWebApp = loadedFromWebApp }.ShowDialog();
+                }
+                else if (loadedFromWebApp)
+                {
+                    SysTools.ShowMesg(MessageTypes.OK, userOfficeInfo.IsOfficeInstalled ? Selravel.SettingsOffCompCorrect : Selravel.SettingsOffCompOffNotInstalled);
+                }
             }
             return;
         }

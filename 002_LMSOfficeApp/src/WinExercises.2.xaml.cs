@@ -1,7 +1,6 @@
 using LMSOffice;
 using LMSOfficeApp.Code;
 using LMSOfficeApp.JServices;
-using LMSOfficeApp.ValidateAssessJServices;
 using JSysSec;
 using LMSOEnums;
 using HtmlAgilityPack;
@@ -21,8 +20,6 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Media.Animation;
 using LMSOfficeApp.Properties;
-using LMSOfficeApp.ValidateAssessmentWS;
-using LMSOHelpers;
 
 namespace LMSOfficeApp
 {

@@ -484,13 +484,13 @@ namespace LMSOfficeApp
             List<LMSOValidation> oValidations =
                     LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList();
             string result = "";
-            if (oValidations.Where(x=>x.ExcelValidation == ExcelValidations.BookOpenFunctionalityGeneralCurrency).Count() > 0)
+            if (oValidations.Where(x=>x.ExcelValidation == LMSOExcelVal.BookOpenFunctionalityGeneralCurrency).Count() > 0)
             {
                 var funcurrency = SysTools.GetValueFromRegistry(
                     Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Control Panel\International"), @"iNegCurr");
                 result = String.Format("iNegCurr={0}", funcurrency);
             }
-            if (oValidations.Where(x => x.OutlookValidation == OutlookValidations.AdvancedOptionsSchedulingEmailReminders).Count() > 0)
+            if (oValidations.Where(x => x.OutlookValidation == LMSOOutlookVal.AdvancedOptionsSchedulingEmailReminders).Count() > 0)
             {
                 var regUserKey = LMSOOutlook.GetRegistryUserKey();
                 var sOfficeVersion = LMSOSysTools.GetInstalledOfficeVersion();
@@ -512,7 +512,7 @@ namespace LMSOfficeApp
                     LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList();
             string result = "";
 
-            if (oValidations.Where(x => x.OutlookValidation == OutlookValidations.AdvancedOptionsOtherCalendarWorkWeek).Count() > 0)
+            if (oValidations.Where(x => x.OutlookValidation == LMSOOutlookVal.AdvancedOptionsOtherCalendarWorkWeek).Count() > 0)
             {
                 var regUserKey = LMSOOutlook.GetRegistryUserKey();
                 var sOfficeVersion = LMSOSysTools.GetInstalledOfficeVersion();

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Input;
 using LMSOfficeApp.Code;
 using LMSOEnums;
-using LMSOHelpers;
 namespace LMSOfficeApp
 {
 	/// <summary>
@@ -479,32 +478,32 @@ namespace LMSOfficeApp
 					{
 						switch (wsResource.idResourceType)
 						{
-							case (short)LMSOEnumResourcesTypes.Text:
+							case (byte)LMSOEnumResourcesTypes.Text:
 								treeTXT.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.RTF:
+							case (byte)LMSOEnumResourcesTypes.RTF:
 								treeRTF.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.Image:
+							case (byte)LMSOEnumResourcesTypes.Image:
 								treeIMG.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.Word:
+							case (byte)LMSOEnumResourcesTypes.Word:
 								treeWORD.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.Excel:
+							case (byte)LMSOEnumResourcesTypes.Excel:
 								treeEXCEL.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.PowerPoint:
+							case (byte)LMSOEnumResourcesTypes.PowerPoint:
 								treePowerPoint.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.PDF:
+							case (byte)LMSOEnumResourcesTypes.PDF:
 								treePDF.Items.Add(viewItem);
 								break;
 
-							case (short)LMSOEnumResourcesTypes.Access:
+							case (byte)LMSOEnumResourcesTypes.Access:
 								treeAccess.Items.Add(viewItem);
 								break;
-							case (short)LMSOEnumResourcesTypes.Other:
+							case (byte)LMSOEnumResourcesTypes.Other:
 							// Unknown resource types fall into Other rather than being dropped.
 							default:
 								treeOther.Items.Add(viewItem);

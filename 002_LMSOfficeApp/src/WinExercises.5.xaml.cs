@@ -3,7 +3,6 @@ using LMSOfficeApp.JServices;
 using HtmlAgilityPack;
 using LMSOfficeApp.Properties;
 using log4net;
-using LMSO.Helpers;
 using LMSOEnums;
 using LMSOffice;
 using System;
@@ -169,7 +168,7 @@ namespace LMSOfficeApp
                 {
                     // btnAssess.IsEnabled is captured on the UI thread here, because the worker
                     // thread cannot read the control.
-                    AssessWorker.RunWorkerAsync(new { bCheckIfOfficeAppIsBusy, iSecondsTimeLeft, bSendProgress, isButtonEnabled = btnAssess.IsEnabled });
+                    AssessWorker.RunWorkerAsync(new { CheckIfOfficeAppIsBusy = bCheckIfOfficeAppIsBusy, LeftTime = iSecondsTimeLeft, SubmitResults = bSendProgress, IsButtonAssessEnable = btnAssess.IsEnabled });
                 }
                 else if (!TimeFinished)
                 {

@@ -1,9 +1,8 @@
 using LMSOffice;
-using LMSOffice.AssessmentVBA;
+using ExerciseStatus = LMSOffice.ExerciseStatus;
 using LMSOfficeApp.Code;
 using LMSOfficeApp.JServices;
 using LMSOEnums;
-using LMSOHelpers;
 using log4net;
 using Newtonsoft.Json.Linq;
 using System;
@@ -522,7 +521,7 @@ namespace LMSOfficeApp
                     // declining in assess-only mode exits because there is no window to return to.
                     if (TimeFinished == true || Data.action == ActionTypeProtocol.SendResultsAndAssessExercise)
                     {
-                        if (SysTools.ShowMesg(MessageTypes.Warning, Properties.Selravel.ExercisesErrorValidatingAndSavingResults) == MessageBoxResult.Yes)
+                        if (SysTools.ShowMesg(MessageTypes.Question, Properties.Selravel.ExercisesErrorValidatingAndSavingResults) == MessageBoxResult.Yes)
                         {
                             Assess(true);
                         }

@@ -5,14 +5,12 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Navigation;
 
-using JBaseModel;
 using LMSOfficeApp.Code;
 
 using LMSOEnums;
 
 using LMSOfficeApp.JServices;
 using LMSOffice;
-using LMSOfficeApp.Code.Cryptography;
 
 using System.Windows.Controls;
 

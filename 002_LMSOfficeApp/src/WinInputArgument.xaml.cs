@@ -10,6 +10,8 @@ namespace LMSOfficeApp
         public WinInputArgument()
         {
             this.InitializeComponent();
+            // The commands of the link, one of which must be chosen or typed.
+            this.cbCommand.ItemsSource = Enum.GetNames(typeof(LMSOEnums.ActionTypeProtocol));
         }
 
         #region "Control de Aplicacion"

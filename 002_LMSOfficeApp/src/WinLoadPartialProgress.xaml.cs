@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using LMSOEnums;
-using JBaseModel;
 
 using LMSOfficeApp.JServices;
 using LMSOfficeApp.Code;

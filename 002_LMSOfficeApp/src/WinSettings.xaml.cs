@@ -10,8 +10,6 @@ using System.Diagnostics;
 
 using F = System.Windows.Forms;
 using LMSOEnums;
-using ML = LMSOfficeApp.Code.MessageLog;
-using LMSOHelpers;
 using LMSOfficeManage;
 using System.Web;
 using LMSOffice;
@@ -379,9 +377,9 @@ namespace LMSOfficeApp
         {
             try
             {
-                // The byte returned here is interpreted only by UserOfficeInfo. Any exception in
+                // The text returned here is interpreted only by UserOfficeInfo. Any exception in
                 // this handler is swallowed without a message.
-                byte OfficeInfo = WinCheckCompatibility.GetOfficeInfo(); 
+                string OfficeInfo = WinCheckCompatibility.GetOfficeInfo(); 
                 UserOfficeInfo userOfficeInfo = new UserOfficeInfo(OfficeInfo);
 
                 if (userOfficeInfo.IsOfficeInstalled)
