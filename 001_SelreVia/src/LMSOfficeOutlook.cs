@@ -10,7 +10,7 @@ using Marshal = System.Runtime.InteropServices.Marshal;
 using System.Threading;
 namespace SelreVia
 {
-    class LMSOfficeOutlook
+    class RALVONOOfficeOutlook
     {
         private static readonly log4net.ILog
             log = log4net.LogManager.GetLogger(typeof(Program));
