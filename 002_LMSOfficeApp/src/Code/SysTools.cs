@@ -620,15 +620,15 @@ namespace LMSOfficeApp.Code
 
         /// <summary>
         /// The installed starter and resource files of an Office version, under the data folder
-        /// that the installer names in HKLM\Software\Selravel (Path), by default
-        /// ProgramData\Selravel: Office16\StarterFiles\English\WordCore and
-        /// Office16\ResourceFiles\English\WordCore.
+        /// that the installer names in HKLM\Software\Selravel (Path), by default the app's own
+        /// folder, where the local service also stores the files it fetches:
+        /// Office16\StarterFiles\English\WordCore and Office16\ResourceFiles\English\WordCore.
         /// </summary>
         public static void GetAppDataDirectoriesPath(ref string sResourceFilesPath, ref string sTemplatesFilesPath, OfficeVersionsApplication Version, LMSOEnumLanguages Language, string sOfficeVersion)
         {
             string sDataPath = GetValueFromRegistry(Registry.LocalMachine.OpenSubKey(@"Software\Selravel"), "Path");
             if (string.IsNullOrWhiteSpace(sDataPath))
-                sDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), sSelravelDirectoryName);
+                sDataPath = AppDomain.CurrentDomain.BaseDirectory;
             string sOfficeFolder = "Office" + sOfficeVersion.Replace(".0", "");
             string sAppFolder = LMSOffice.LMSOSysTools.GetStarterFilesFolderAppPath(Version, Language);
             sTemplatesFilesPath = Path.Combine(sDataPath, sOfficeFolder, "StarterFiles", sAppFolder);
