@@ -677,7 +677,7 @@ namespace LMSOfficeApp.JServices {
         private bool bInMaintenanceField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
-        private System.Nullable<byte> iDocNumField;
+        private System.Nullable<int> iDocNumField;
         
         [System.Runtime.Serialization.OptionalFieldAttribute()]
         private short iOrderField;
@@ -731,7 +731,7 @@ namespace LMSOfficeApp.JServices {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public System.Nullable<byte> iDocNum {
+        public System.Nullable<int> iDocNum {
             get {
                 return this.iDocNumField;
             }
