@@ -1,17 +1,21 @@
-namespace LMSOffice
+namespace LMSOEnums
 {
     /// <summary>
     /// With no explicit values, members number from 0 in declaration order, so Word is 0 and Acces
     /// is 4. Reordering the members changes these numbers.
     /// </summary>
-    public enum LMSOEnumOfficeApp { Word, Excel, PowerPoint, Outlook, Acces };
+    public enum LMSOEnumOfficeApp { Word, Excel, PowerPoint, Outlook, Acces,
+        // The other spellings the code uses for the same applications.
+        WORD = Word, EXCEL = Excel, POWERPOINT = PowerPoint, OUTLOOK = Outlook, ACCESS = Acces, Access = Acces };
     /// <summary>
-    /// The values are explicit and not contiguous: there is no 7, and the last two are 8 and 16.
+    /// The values are explicit and not contiguous: there is no 7, and the last three are 8, 16 and 32.
     /// Casting a byte to this enum does not check for these gaps, so an undefined value such as 7
     /// still converts without error. Code that reads such a value has to test it itself, for
     /// example with Enum.IsDefined.
     /// </summary>
-    public enum LMSOEnumResourcesTypes : byte { TextFile = 1, RTFFile = 2, ImageFile = 3, WordDocFile = 4, PDFFile = 5, ExcelFile = 6, PowerPointFile = 8, Access = 16 };
+    public enum LMSOEnumResourcesTypes : byte { TextFile = 1, RTFFile = 2, ImageFile = 3, WordDocFile = 4, PDFFile = 5, ExcelFile = 6, PowerPointFile = 8, Access = 16, Other = 32,
+        // The shorter names the code uses for the same kinds.
+        Text = TextFile, RTF = RTFFile, Image = ImageFile, Word = WordDocFile, PDF = PDFFile, Excel = ExcelFile, PowerPoint = PowerPointFile };
     /// <summary>
     /// Numbering starts at 1, so a zero byte, the default for this enum, matches no defined kind.
     /// </summary>
@@ -20,7 +24,9 @@ namespace LMSOffice
     /// The values are explicit with a gap from 3 to 16, so a language cannot be derived by counting
     /// members. Keep the existing numbers when adding a language.
     /// </summary>
-    public enum LMSOEnumLanguages : byte { English = 1, Spanish = 2, Vietnamese = 17 };
+    public enum LMSOEnumLanguages : byte { English = 1, Spanish = 2, Vietnamese = 17,
+        // The other spellings the code uses for the same languages.
+        EN = English, ING = English, ES = Spanish, ESN = Spanish, Español = Spanish, VT = Vietnamese };
     /// <summary>
     /// The only member is 0, the same as the default value, so an unset field of this type already
     /// reads as this layout.
@@ -29,7 +35,7 @@ namespace LMSOffice
     /// <summary>
     /// Start is 0 and is therefore also the default value of an unassigned field of this type.
     /// </summary>
-    public enum LMSOEnumTimerActions : byte { Start = 0, Stop = 1 };
+    public enum LMSOEnumTimerActions : byte { Start = 0, Stop = 1, Disable = Stop };
     /// <summary>
     /// Only the first member has an explicit value, so every later member takes the previous value
     /// plus one. Inserting, removing or reordering a member shifts the number of every member after
@@ -271,9 +277,201 @@ namespace LMSOffice
         WindowWordSetNumVal,
         ReplaceStyle,
         /// <summary>
-        /// As the last member, this one has the highest value, equal to the number of members minus
-        /// one.
+        /// The last member of the first list. The windows added below continue from its value.
         /// </summary>
-        Access16_AccessOptions
+        Access16_AccessOptions,
+        // Windows that the code names and the list above lacks.
+        AppointmentForm,
+        BrowseAndReplaceFile,
+        BrowseAndReplaceSlides,
+        ChangeLinks,
+        CompatibilityCheckerSaveSheet,
+        CreateNewStyle,
+        EditQuickStepPopup,
+        ErrorChecking2,
+        FileExplorerWindow,
+        LMSO_WND_SAVEAS2016,
+        MessageAttachmentsManagerWindow,
+        MicrosoftVBA,
+        ModifyStyle,
+        NewSlidesFromOutline,
+        OArchive,
+        OutlookCat,
+        OutlookCategory,
+        OutlookDelItem,
+        OutlookManageQ,
+        OutlookOpenFolder,
+        OutlookParag,
+        PowerPointAccessibilityChecker,
+        PowerPointAnimationPane,
+        PowerPointSlideShow,
+        ReadingPaneOptions,
+        RenameFolder,
+        SearchFolderCriteria,
+        Time,
+        WTrackChangesOptions,
+        WordIdentifiedWord,
+        wordDocStyles,
+        wordInsertTable,
+        // Other names the code uses for windows listed above: each takes that window's value.
+        ReplaceDialog = FindAndReplace,
+        ConvertText = ConvertTextToTable,
+        DateTime = DateAndTime,
+        SortText = Sort,
+        Footnote = FootnoteAndEndnote,
+        CompatibilityCheckerSave = MicrosoftWordCompatibilityCheker,
+        ConvertTable = ConvertTableToText,
+        TypeTextHere = TypeYourTextHere,
+        Numbering = CaptionNumbering,
+        CreateNewBuilding = CreateBuildingBlocks,
+        DocumentBuildingBlocks = BuildingBlocksOrganizer,
+        Macro = RecordMacro,
+        ReplaceDialogExcel = Repalce,
+        CompatibilityCheckerSavePPT = MicrosoftPowerPointCompatibilityCheker,
+        WelcomeToPowerPointProperties = PresentationProperties,
+        CreateNewThemeFonts = NewThemeFonts,
+        CreateNewThemeColors = NewThemeColor,
+        BrowseAndRelace = Browse,
+        InsertPptOutline = InserOutline,
+        Columns = MoreColumns,
+        DataValidation = DataValidacion,
+        NewTemplateFromDatabase = CreateNewTemplatefromThisDatabase,
+        HeaderAndFooter = HeaderAndFooterPpt,
+        EditSerie = EditSeries,
+        MoveOrCopy = CopyorMoveSheet,
+        Unhide = UnHide,
+        ChartType = ChangeChartType,
+        Style = StyleVent,
+        WIT = Preparingtemplate,
+        AddFieldToTable = CreateNewDataTypefromFields,
+        DlgGetExternalData = GetExternalDataAccessDatabase,
+        DlgFileOpenAccess = FileOpen,
+        DlgGetExternalDataExcel = GetExternalDataExcelSpreadsheet,
+        UnhideColumnsAccess = UnhideColumns,
+        ConditionalFmt = ConditionalFormattingRulesManager,
+        DlgPrint = Print,
+        DlgPageSetup = PageSetup,
+        DlgShowTable = ShowTable,
+        SelectFilesToMerge = SelectFilestoMergeIntoCurrentWorkbook,
+        PowerPivotForExcel = PowerPivotforExcel,
+        WorkbookConnections = WorkbookConnectios,
+        ZoomAccess = Zoom,
+        ChooseSmartArtGraphic = ChooseASmartArtGraphic,
+        AFont = Fuente,
+        WPasteTableAs = PasteTableAs,
+        ReadyAccess = EditRelationships,
+        OpenExcel = Open,
+        PageSetupStringDialog = PageSetupRepFila,
+        Between = betweenV,
+        GreaterThan = Greater,
+        EditFormattingRule = EditRule,
+        NewFormattingRule = NewRule,
+        ArrangeWindows = ArrangeWind,
+        ImportTextFile = WinMicrExcelC,
+        ImportDataTableName = WinImportFile,
+        ImportData = WinImportData,
+        TextImport1 = Import1of3,
+        TextImport2 = Import2of3,
+        TextImport3 = Import3of3,
+        WorkbookSettingsLogin = SignInExCo,
+        SaveAsPPT = WindowMacro,
+        PPTMacroOptions = OptionsMAcro,
+        ODefineNewBulletLast = NewContact,
+        ODefineNewChartDos = Charts,
+        OutlookRuleWizard2 = ReplaceStyle,
+        SelectWhoseCertificateYouWouldLikeToSendToOthers = SelectNames,
+        SaveAllTheAttachments = SaveAllAttachments,
+        OUTLOOK2 = MicrosoftOutlook,
+        OmsoCommandBarPopup = SelectFolder,
+        ManageQuickStepsPopup = MAnageQuick,
+        ImportandExportWizard = ImportExportWizard,
+        ImportaFile = ImportFile,
+        ImportandExportProgress = ImportExportProgress,
+        ColorCategories = ColorCategory,
+        AddNewCategory = AddCategory,
+        DuplicateContactDetected = DuplicateContactDetect,
+        SelectAttendeesAndResourcesContacts = SelectAttendees,
+        SelectAttendes = SelectAttendees,
+        ConfirmDelete = DeleteMeeting,
+        OOptions = OutlookOptions,
+        ONewSearchFolder = SearchFolder,
+        WTrustCenter = TrustCenter,
+        ESplitCells = SplitCell,
+        EPasteSpecial = PasteSpecial,
+        EPowerPoint = MicrosoftPpt,
+        ePowerPoint = MicrosoftPpt,
+        EPhotoAlbum = PhotoAlbum,
+        ECompressPictures = CompressPictures,
+        EInsertHyperlink = InsertHyperlink,
+        ESetActionSettings = ActionSettings,
+        EHyperlinkToSlide = HyperlynkToSlide,
+        EInsertAudio = InsertAudio,
+        EInsertPicture = Insert,
+        EOptimizeMediaCompatibility = OptimizeMedia,
+        ECompressMedia = CompressMedia,
+        EFade = Fade,
+        ESplit = Split,
+        EHorizontalFigure8 = HorizontalFig,
+        EAppear = Appear,
+        EWipe = Wipe,
+        EMergeWithPresentation = FileMerge,
+        ESendToMicrosoftWord = SendTo,
+        EPowerPointOptions = OptionsPPt,
+        ESetUpShow = SetUpShow,
+        ERecordSlideShow = RecordPresentation,
+        ECustomShows = CustomShows,
+        EGeneralOptions = GOptions,
+        EEncryptPresentationWindow = EncryptDoc,
+        EPackageForCD = PackageCD,
+        PublishingPage = Publishing,
+        PublishWhatSlides = PublishSlides,
+        ProppresNew = PropPpt,
+        BulletsAndNumbering = BulletsandNumb,
+        GrowAndShrink = GrowShrink,
+        WCompareAndMerge = CombineDocuments,
+        WSaveAs2 = SaveAs,
+        WGeneralOptions = GeneralOptions,
+        WConfirmPasswordReadOnly = ConfirmPassword,
+        WConfirmPasswordAllAccess = StartEnforcingProtection,
+        WUnprotectPostedBy = Password,
+        WConfirmPasswordAllAccess2 = UnprotectDocument,
+        WDocumentInspector = DocumentInspector,
+        WStyle = CreateNewStylefromFormatting,
+        WCompareDocs = CompareDocuments,
+        WDocumentFieldsDialog = Field,
+        SaveStyleSetWindow = SaveAsANewStyleSet,
+        WTempAndAddIns = TemplatesAndAddIns,
+        WManageStyles = ManageStyles,
+        WOrganizateTemplatesDlg = Organizer,
+        WLanguage = Language,
+        AFormWizard = FormWizard,
+        ASubFormWizard = SubFormWizard,
+        AComboBoxWizard = ComboBoxWizard,
+        APasteSpecial = PasteAs,
+        AImportObjectsWindows = GetExternalData,
+        APasswordRequired = RqPSW,
+        AUnsetDatabaseLogin = UnPSQ,
+        WLabelOptions = LabelOptions,
+        WNewaddresslist = NewAddressList,
+        WCustomizeaddresslist = CustomizeAddressList,
+        WCheckingandReportingErrors = CheckingAndReportingErrors,
+        WQueryOptions = FilterAndSort,
+        WFilterandSort = FilterAndSort2016,
+        WMailMergeRecipients = MailMergeRecipients,
+        NewNames = CreateNamesFromSelection,
+        Goto = GoTo,
+        ProtectStructureAndWin = ProtectStructureAndWindow,
+        SetNumberingValue = WindowWordSetNumVal,
+        ABackUpRestore = Access16_AccessOptions,
+        LMSO_WND_PHOTOALBUM = PhotoAlbum,
+        LMSO_WND_INSERTHIPERLINK = InsertHyperlink,
+        LMSO_WND_ZOOM = Zoom,
+        LMSO_WND_SAVEAS = SaveAs,
+        LMSO_WND_FILEOPENED = Open,
+        OutlookWindow_AddressBook = SelectNames,
+        WindowDefineNewBullet = DefineNewBullet,
+        WindowOpenPictureWordHBitMap = InsertPicture,
+        wnInsertPicture = InsertPicture,
+        WIN_PERSONALIZE_QUICK_ACCESS_TOOLBAR = WordOptions
     };
 }

@@ -26,10 +26,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 using System.Windows.Automation;
 
 using LMSOEnums;
-using LMSOertificate_reader;
 using Microsoft.Vbe.Interop;
-using LMSompatibility_checker;
-using Vbe.Interop;
 using IxroNo;
 using LMSOHelpers;
 

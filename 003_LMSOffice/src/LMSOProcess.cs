@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
 
-namespace LMSOffice
+namespace LMSOEnums
 {
   /// <summary>
   /// Values start at 1, so zero matches no action.
@@ -15,6 +15,30 @@ namespace LMSOffice
     BeginCreativeExercise = 0x5,
     BeginFinalExam = 0x6,
     OpenConfig = 0x7,
+    // The commands that the app is started with (lmso://<command>/...) and the ones the
+    // application classes test for.
+    Assess,
+    Continue,
+    Donation,
+    DownloadResourceAndOpenApplication,
+    EbookLP,
+    ExamAssessment,
+    ExamCreative,
+    ExamPractice,
+    ExamStart,
+    ExamValidate,
+    Play,
+    Review,
+    ReviewQuestion,
+    SendResultsAndAssessExercise,
+    SendResultsAndCloseOfficeApplication,
+    ShowCompatibility,
+    ShowSettings,
+    Web,
+    excReadOnly,
+    Create,
+    Test,
+    END,
   }
 
   /// <summary>
@@ -24,6 +48,8 @@ namespace LMSOffice
   {
     x86 = 0x1,
     x64 = 0x2,
+    X86 = x86,
+    X64 = x64,
   }
 
   /// <summary>
@@ -48,6 +74,12 @@ namespace LMSOffice
   {
     Horizontal = 0x1,
     Vertical = 0x2,
+    // The names the app (Top, Right) and LMSOSysTools (OnBottomSide, OnRightSide) use. In Top mode
+    // the pane lies across the bottom of the screen.
+    Top = Horizontal,
+    OnBottomSide = Horizontal,
+    Right = Vertical,
+    OnRightSide = Vertical,
   }
 
 }

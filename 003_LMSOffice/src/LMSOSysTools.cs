@@ -16,21 +16,10 @@ using System.Windows.Input;
 using LMSOffice;
 using System.Globalization;
 #region Namespace Base
-using WinApplication = LMSOAutomationHelper.Application;
-using WinAutomationElement = LMSOAutomationHelper.AutomationElement;
-using WinAutomationExtensions = LMSOAutomationHelper.AutomationExtensions;
-using WinAutomationKeyboard = LMSOAutomationHelper.Keyboard;
-using WinAutomationMouse = LMSOAutomationHelper.Mouse;
-using WinAutomationScreen = LMSOAutomationHelper.Screen;
-using WinAutomationWaiters = LMSOAutomationHelper.Waiters;
-using WinCalendarWindow = LMSOAutomationHelper.CalendarWindow;
 using WinConditions = System.Windows.Automation.Condition;
 using WinControlType = System.Windows.Automation.ControlType;
 using WinProperty = System.Windows.Automation.AutomationProperty;
 using WinScope = System.Windows.Automation.TreeScope;
-using WinTestStack = LMSOAutomationHelper.TestStack;
-using WinWindow = LMSOAutomationHelper.Window;
-using ListItem = LMSOAutomationHelper.ListItem;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Drawing;
@@ -39,9 +28,6 @@ using Newtonsoft.Json;
 using LMSOEnums;
 using Microsoft.VisualBasic;
 using Microsoft.Vbe.Interop;
-using AutoTextCollection = IxroNo.IxroNoCollection;
-using AutoTextSearchMode = IxroNo.IxroNoSearchMode;
-using AutoText = IxroNo.IxroNo;
 
 #endregion
 

@@ -1,4 +1,3 @@
-using LMSOZipFileStorage;
 
 
 namespace LMSOffice

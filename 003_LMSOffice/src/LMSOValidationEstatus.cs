@@ -1,9 +1,9 @@
-namespace LMSOffice
+namespace LMSOEnums
 {
     /// <summary>
     /// The byte backing type limits values to 0–255. Members after ValidationPerformed take
     /// implicit values, counting up by one: Information is 2, Error is 3, and so on up to
-    /// HideWaitWindow at 10.
+    /// HideWaitWindow at 10, and then the statuses added after it.
     /// </summary>
     public enum LMSOValidationEstatus : byte
     {
@@ -24,7 +24,39 @@ namespace LMSOffice
         ShowMessageBox,
         HotKey,
         ShowWaitWindow,
-        HideWaitWindow
+        HideWaitWindow,
+        // Statuses the code sends that the list above lacks.
+        MessageNotModal,
+        OfficeClosing,
+        QuestionCompleted,
+        // Other names the code uses for the statuses above. The app (WinExercises.ShowMessages)
+        // acts on Question, Caution, Message, MessageNotModal, HotKeyLog, the two wait cursors and
+        // Valid; every other status only goes to the message log, so the failures share Error.
+        Ok = ValidationPerformed,
+        Valid = ValidationPerformed,
+        Debug = Information,
+        Fail = Error,
+        Failed = Error,
+        ERROR = Error,
+        ValidationFail = Error,
+        ValidationError = Error,
+        ValidationIncorrect = Error,
+        OfficeValidationError = Error,
+        OfficeRunningError = Error,
+        Mal = Error,
+        Fatal = Error,
+        SystemFailure = Error,
+        eAborted = Error,
+        Abortar = Error,
+        KO = Error,
+        Question = ShowQuestion,
+        MessageToUser = ShowQuestion,
+        Cancel = ShowQuestion,
+        Caution = Warning,
+        Message = Exit,
+        HotKeyLog = HotKey,
+        SetWaitCursor = ShowWaitWindow,
+        ClearWaitCursor = HideWaitWindow
 
     }
 }

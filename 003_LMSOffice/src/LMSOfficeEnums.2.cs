@@ -593,7 +593,9 @@ namespace LMSOffice
         Off16_ValNewList=2122
 
     }
-
+}
+namespace LMSOEnums
+{
     /// <summary>
     /// Lists the course application and certification level for each version. Only the first member
     /// has an explicit value; each later one is the previous value plus one. Word Core 2013 is 1
@@ -622,7 +624,32 @@ namespace LMSOffice
         MicrosoftWordExpert2016,
         MicrosoftExcelExpert2016,
         MicrosoftAccess2016,
-        MicrosoftOutlook2016
+        MicrosoftOutlook2016,
+        // The 2019 block repeats the same order again, so each 2019 member is its 2016
+        // counterpart plus 7.
+        Word2019,
+        Excel2019,
+        Powerpoint2019,
+        WordExpert2019,
+        ExcelExpert2019,
+        Access2019,
+        Outlook2019,
+        // The shorter names the code uses for the 2013 and 2016 courses.
+        Word2013 = MicrosoftWordCore2013,
+        Excel2013 = MicrosoftExcelCore2013,
+        Powerpoint2013 = MicrosoftPowerPoint2013,
+        WordExpert2013 = MicrosoftWordExpert2013,
+        ExcelExpert2013 = MicrosoftExcelExpert2013,
+        Access2013 = MicrosoftAccess2013,
+        Outlook2013 = MicrosoftOutlook2013,
+        Word2016 = MicrosoftWordCore2016,
+        Excel2016 = MicrosoftExcelCore2016,
+        Powerpoint2016 = MicrosoftPowerPoint2016,
+        WordExpert2016 = MicrosoftWordExpert2016,
+        ExcelExpert2016 = MicrosoftExcelExpert2016,
+        Access2016 = MicrosoftAccess2016,
+        Outlook2016 = MicrosoftOutlook2016,
+        Word = MicrosoftWordCore2013
     }
     /// <summary>
     /// Sets whether the application window is shown normally or minimized. The values are explicit,
@@ -631,6 +658,12 @@ namespace LMSOffice
     public enum OfficeWindowState : byte
     {
         Normal = 1,
-        Minimize = 2
+        Minimize = 2,
+        // The other names the application classes use for the same two states.
+        Visible = Normal,
+        wdWindowStateNormal = Normal,
+        Minimized = Minimize,
+        Hidden = Minimize,
+        wdWindowStateMinimize = Minimize
     }
 }
