@@ -72,7 +72,7 @@ namespace LMSOffice
 
                             // All three must hold: the button text is found, it equals
                             // NavigationPTitle exactly, and the project name contains DBName.
-                            if (LMSOWindowElements.GetElementText((IntPtr)access.hWndAccessApp(), null, lstCond, ControlType.Button, out sOutputText, out FoundElements)
+                            if (LMSOWindowElements.GetElementText((IntPtr)access.hWndAccessApp(), null, lstCond, ControlType.Button, ref sOutputText, ref FoundElements)
                                 && sOutputText == v.Parameters["NavigationPTitle"]
                                 && access.CurrentProject.Name.IndexOf(v.Parameters["DBName"]) >= 0)
                                 v.bCorrect = true;
@@ -293,7 +293,7 @@ namespace LMSOffice
             {
                 double widthArea = 0;
                 double heightArea = 0;
-                LMSOSysTools.GetSizeOfficeWindow(PositionMode, win, out widthArea, out heightArea);
+                LMSOSysTools.GetSizeOfficeWindow(PositionMode, win, ref widthArea, ref heightArea);
 
 
                 if (access.Visible != true)

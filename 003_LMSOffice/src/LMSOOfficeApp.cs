@@ -186,24 +186,25 @@ namespace LMSOffice
         /// </summary>
         public void ConfiAutoText()
         {
+            // 005's catalogue numbers the languages as LMSOEnumLanguages does (1, 2, 17).
             switch(app)
             {
                 case LMSOEnumOfficeApp.WORD:
-                    autoText.WordCoreConfLangauge(Language);
-                    autoText.WordExpertConfLangauge(Language);
+                    autoText.WordCoreConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
+                    autoText.WordExpertConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
                     break;
                 case LMSOEnumOfficeApp.EXCEL:
-                    autoText.ExcelCoreConfLangauge(Language);
-                    autoText.ExcelExpertConfLangauge(Language);
+                    autoText.ExcelCoreConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
+                    autoText.ExcelExpertConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
                     break;
                 case LMSOEnumOfficeApp.POWERPOINT:
-                    autoText.PowerPointConfLangauge(Language);
+                    autoText.PowerPointConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
                     break;
                 case LMSOEnumOfficeApp.ACCESS:
-                    autoText.AccessConfLangauge(Language);
+                    autoText.AccessConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
                     break;
                 case LMSOEnumOfficeApp.OUTLOOK:
-                    autoText.OutlookConfLangauge(Language);
+                    autoText.OutlookConfLangauge((MINETRAEnums.MINETRAEnumLanguages)Language);
                     break;
             }
         }
@@ -503,7 +504,11 @@ namespace LMSOffice
             }
         }
 
-        public virtual void LMSO_SetSizeWindows(InstructionPanePositionMode PositionMode, System.Windows.Window win, bool bActivateWindow) { }
+        /// <summary>
+        /// Fits the Office window beside the instruction pane. The app asks for activation only on
+        /// the first placement; a move or resize of the pane leaves the focus where it is.
+        /// </summary>
+        public virtual void LMSO_SetSizeWindows(InstructionPanePositionMode PositionMode, System.Windows.Window win, bool bActivateWindow = false) { }
 
         /// <summary>
         /// Cambiar el estado del inspector del Timer de los nombres de las ventanas.

@@ -1139,6 +1139,21 @@ namespace LMSOffice
         }
 
         /// <summary>
+        /// True when the document has a style of that name. Names are compared trimmed and
+        /// ignoring case, so "Heading 1 " finds "Heading 1".
+        /// </summary>
+        public static bool WordExistStyleName(Microsoft.Office.Interop.Word.Document wordDoc, string sStyleName)
+        {
+            foreach (Microsoft.Office.Interop.Word.Style style in wordDoc.Styles)
+            {
+                if (string.Equals(style.NameLocal.Trim(), sStyleName.Trim(), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
         /// True once ValSetLastExec has stored a timestamp. ValCanExec depends on this key being
         /// present.
         /// </summary>
@@ -1611,12 +1626,12 @@ namespace LMSOffice
         {
             switch (PositionMode)
             {
-                case InstructionPanePositionMode.OnRightSide:
+                case InstructionPanePositionMode.OnBottomSide:
                     // The casts drop fractional device-independent pixels.
                     dWidth = (int)SystemParameters.WorkArea.Width;
                     dHeight = (int)(SystemParameters.WorkArea.Height - win.Height);
                     break;
-                case InstructionPanePositionMode.OnBottomSide:
+                case InstructionPanePositionMode.OnRightSide:
                     dWidth = (int)(SystemParameters.WorkArea.Width - win.Width);
                     dHeight = (int)SystemParameters.WorkArea.Height;
                     break;

@@ -34,6 +34,19 @@ namespace Microsoft.Office.Interop.Word
     public partial class Document
     {
         public Application Application { get; set; }
+        public Styles Styles { get; set; } = new Styles();
+    }
+
+    public partial class Styles : System.Collections.IEnumerable
+    {
+        public System.Collections.Generic.List<Style> Items { get; } = new System.Collections.Generic.List<Style>();
+
+        public System.Collections.IEnumerator GetEnumerator() => Items.GetEnumerator();
+    }
+
+    public partial class Style
+    {
+        public string NameLocal { get; set; }
     }
 
     public partial class Windows : System.Collections.IEnumerable
