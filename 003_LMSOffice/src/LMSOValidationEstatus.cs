@@ -32,6 +32,8 @@ namespace LMSOEnums
         // Other names the code uses for the statuses above. The app (WinExercises.ShowMessages)
         // acts on Question, Caution, Message, MessageNotModal, HotKeyLog, the two wait cursors and
         // Valid; every other status only goes to the message log, so the failures share Error.
+        // The close-file warnings (MessageToUser, Cancel, ValidationIncorrect) read the answer
+        // from LastMessageBoxResult, so they are questions.
         Ok = ValidationPerformed,
         Valid = ValidationPerformed,
         Debug = Information,
@@ -40,7 +42,6 @@ namespace LMSOEnums
         ERROR = Error,
         ValidationFail = Error,
         ValidationError = Error,
-        ValidationIncorrect = Error,
         OfficeValidationError = Error,
         OfficeRunningError = Error,
         Mal = Error,
@@ -52,6 +53,7 @@ namespace LMSOEnums
         Question = ShowQuestion,
         MessageToUser = ShowQuestion,
         Cancel = ShowQuestion,
+        ValidationIncorrect = ShowQuestion,
         Caution = Warning,
         Message = Exit,
         HotKeyLog = HotKey,
