@@ -82,24 +82,21 @@ namespace Microsoft.Office.Interop.Word
         public bool MatchWildcards { get; set; }
         public bool MatchSoundsLike { get; set; }
         public bool MatchAllWordForms { get; set; }
-        public int FormattingCleared { get; set; }
-        public int Executed { get; set; }
 
-        public void ClearFormatting() => FormattingCleared++;
-
-        /// <summary>There is no document text here: counts the search and finds nothing.</summary>
-        public bool Execute()
+        public void ClearFormatting()
         {
-            Executed++;
-            return false;
         }
+
+        /// <summary>There is no document text here: the search finds nothing.</summary>
+        public bool Execute() => false;
     }
 
     public partial class Replacement
     {
         public string Text { get; set; }
-        public int FormattingCleared { get; set; }
 
-        public void ClearFormatting() => FormattingCleared++;
+        public void ClearFormatting()
+        {
+        }
     }
 }
