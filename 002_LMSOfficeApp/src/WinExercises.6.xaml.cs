@@ -167,7 +167,7 @@ namespace LMSOfficeApp
                 {
                     // A failure while resizing the Office application is only logged, so the pane
                     // keeps its new layout.
-                    SysGlobal.OficeApp.LMSO_SetSizeWindows(PositionMode, this, false);
+                    SysGlobal.OficeApp.LMSO_SetSizeWindows(PositionMode, this);
                 }
                 catch (Exception err)
                 {
@@ -431,7 +431,7 @@ namespace LMSOfficeApp
 
                     try
                     {
-                        SysGlobal.OficeApp.LMSO_SetSizeWindows(PositionMode, this, false);
+                        SysGlobal.OficeApp.LMSO_SetSizeWindows(PositionMode, this);
                     }
                     catch (Exception err)
                     {
