@@ -35,7 +35,7 @@ namespace LMSOEnums
     /// <summary>
     /// Start is 0 and is therefore also the default value of an unassigned field of this type.
     /// </summary>
-    public enum LMSOEnumTimerActions : byte { Start = 0, Stop = 1, Disable = Stop };
+    public enum LMSOEnumTimerActions : byte { Start = 0, Stop = 1, Disable = 2 };
     /// <summary>
     /// Only the first member has an explicit value, so every later member takes the previous value
     /// plus one. Inserting, removing or reordering a member shifts the number of every member after
