@@ -151,5 +151,37 @@ namespace Program.Tests
             Assert.Equal("outlook", Outlook("DefaultProfile"));
             Assert.Equal(new[] { "outlook" }, Profiles());
         }
+
+        [Fact]
+        public void LMSOSysTools_runs_the_built_SelreVia_for_the_bitness_of_Office()
+        {
+            // 002's "clear Outlook" setting: GetUtilsPath picks the console of Office's bitness and
+            // CallConsoleApp returns what it printed.
+            Run("OutlookCreateProfile", "", "a.pst", "user@example.org");
+            using (var word = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\Winword.exe"))
+            {
+                word.SetValue("Path", Path.Combine(TempRegistry.Root, "Office16"));
+            }
+            using (var outlook = Registry.LocalMachine.CreateSubKey(OutlookKey))
+            {
+                outlook.SetValue("Bitness", "x64");
+                Assert.Equal("x64/SelreVia.exe", LMSOffice.LMSOSysTools.GetUtilsPath());
+                outlook.SetValue("Bitness", "x86");
+            }
+            // The console started below has its HOME in the temporary folder: its user's ProfileList entry.
+            using (var user = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\ProfileList\S-1-5-21-1001"))
+            {
+                user.SetValue("ProfileImagePath", Path.Combine(TempRegistry.Root, "home"));
+            }
+            TempRegistry.CreateKeyFolder(@"LocalMachine\software\microsoft\windows nt\currentversion\profilelist\S-1-5-21-1001");
+            TempRegistry.Flush();
+            // Windows finds the relative path in the application's folder; Mono needs it in full.
+            string utils = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, LMSOffice.LMSOSysTools.GetUtilsPath());
+
+            string output = LMSOffice.LMSOSysTools.CallConsoleApp(utils, "OutlookRestoreProfile \"outlook\"");
+
+            Assert.Contains("Operation completed successfully!", output);
+            Assert.Equal("outlook", Outlook("DefaultProfile"));
+        }
     }
 }

@@ -16,9 +16,14 @@ namespace Program.Tests
 
         static TempRegistry()
         {
-            Directory.CreateDirectory(Root);
+            Directory.CreateDirectory(Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "machine"));
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
+            // Mono took its HKCU folder from HOME when the process started; the programs that the
+            // tests start read the variable above, and this process is pointed at the same folder.
+            typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler")
+                .GetField("user_store", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .SetValue(null, Path.Combine(Root, "home", ".mono", "registry"));
         }
 
         /// <summary>
@@ -28,6 +33,33 @@ namespace Program.Tests
         public static void CreateKeyFolder(string path)
         {
             Directory.CreateDirectory(Path.Combine(Root, "machine", path.Replace('\\', '/')));
+        }
+
+        /// <summary>
+        /// Writes every key to its folder now (Mono writes a changed key a few seconds later), so
+        /// that a program the test starts reads what the test set.
+        /// </summary>
+        public static void Flush()
+        {
+            foreach (var hive in new[] { Microsoft.Win32.Registry.LocalMachine, Microsoft.Win32.Registry.ClassesRoot, Microsoft.Win32.Registry.CurrentUser })
+            {
+                Flush(hive);
+            }
+        }
+
+        private static void Flush(Microsoft.Win32.RegistryKey key)
+        {
+            key.Flush();
+            foreach (var name in key.GetSubKeyNames())
+            {
+                using (var subKey = key.OpenSubKey(name))
+                {
+                    if (subKey != null)
+                    {
+                        Flush(subKey);
+                    }
+                }
+            }
         }
 
         /// <summary>Empties the machine and user stores; call at the start of a test.</summary>
