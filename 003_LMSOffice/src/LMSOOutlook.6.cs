@@ -48,7 +48,7 @@ namespace LMSOffice
             {
                 Dictionary<string, string> cOficceBaseCFV = GetBaseConfSecurity(); //  ADM DE SEGURIDAD DE OUTLOOK.
 
-                bratarexKey = Registry.CurrentUser.OpenSubKey("Software\\Policies\\Microsoft", false);
+                bratarexKey = Registry.CurrentUser.OpenSubKey("Software\\Policies\\Microsoft", true);
                 bratarexKeyOfficeKey = bratarexKey.CreateSubKey("Office", RegistryKeyPermissionCheck.ReadWriteSubTree);
                 bratarexKeyOfficeVersionKey = bratarexKeyOfficeKey.CreateSubKey(LMSOSysTools.GetInstalledOfficeVersion(), RegistryKeyPermissionCheck.ReadWriteSubTree);
                 bratarexKeyOfficeVersionProductKey = bratarexKeyOfficeVersionKey.CreateSubKey("Outlook", RegistryKeyPermissionCheck.ReadWriteSubTree);
