@@ -16,21 +16,10 @@ using System.Windows.Input;
 using LMSOffice;
 using System.Globalization;
 #region Namespace Base
-using WinApplication = LMSOAutomationHelper.Application;
-using WinAutomationElement = LMSOAutomationHelper.AutomationElement;
-using WinAutomationExtensions = LMSOAutomationHelper.AutomationExtensions;
-using WinAutomationKeyboard = LMSOAutomationHelper.Keyboard;
-using WinAutomationMouse = LMSOAutomationHelper.Mouse;
-using WinAutomationScreen = LMSOAutomationHelper.Screen;
-using WinAutomationWaiters = LMSOAutomationHelper.Waiters;
-using WinCalendarWindow = LMSOAutomationHelper.CalendarWindow;
 using WinConditions = System.Windows.Automation.Condition;
 using WinControlType = System.Windows.Automation.ControlType;
 using WinProperty = System.Windows.Automation.AutomationProperty;
 using WinScope = System.Windows.Automation.TreeScope;
-using WinTestStack = LMSOAutomationHelper.TestStack;
-using WinWindow = LMSOAutomationHelper.Window;
-using ListItem = LMSOAutomationHelper.ListItem;
 using System.Diagnostics;
 using System.Security.Cryptography;
 using System.Drawing;
@@ -39,9 +28,6 @@ using Newtonsoft.Json;
 using LMSOEnums;
 using Microsoft.VisualBasic;
 using Microsoft.Vbe.Interop;
-using AutoTextCollection = IxroNo.IxroNoCollection;
-using AutoTextSearchMode = IxroNo.IxroNoSearchMode;
-using AutoText = IxroNo.IxroNo;
 
 #endregion
 
@@ -1153,6 +1139,21 @@ namespace LMSOffice
         }
 
         /// <summary>
+        /// True when the document has a style of that name. Names are compared trimmed and
+        /// ignoring case, so "Heading 1 " finds "Heading 1".
+        /// </summary>
+        public static bool WordExistStyleName(Microsoft.Office.Interop.Word.Document wordDoc, string sStyleName)
+        {
+            foreach (Microsoft.Office.Interop.Word.Style style in wordDoc.Styles)
+            {
+                if (string.Equals(style.NameLocal.Trim(), sStyleName.Trim(), StringComparison.OrdinalIgnoreCase))
+                    return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
         /// True once ValSetLastExec has stored a timestamp. ValCanExec depends on this key being
         /// present.
         /// </summary>
@@ -1625,12 +1626,12 @@ namespace LMSOffice
         {
             switch (PositionMode)
             {
-                case InstructionPanePositionMode.OnRightSide:
+                case InstructionPanePositionMode.OnBottomSide:
                     // The casts drop fractional device-independent pixels.
                     dWidth = (int)SystemParameters.WorkArea.Width;
                     dHeight = (int)(SystemParameters.WorkArea.Height - win.Height);
                     break;
-                case InstructionPanePositionMode.OnBottomSide:
+                case InstructionPanePositionMode.OnRightSide:
                     dWidth = (int)(SystemParameters.WorkArea.Width - win.Width);
                     dHeight = (int)SystemParameters.WorkArea.Height;
                     break;
