@@ -17,12 +17,7 @@ using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Outlook;
 
 //Validators
-using LMSOHelpers.Logger;
 using LMSOEnums;
-using IxroNo.Tools;
-using IxroNo.Core.Enums;
-using IxroNo.Core.Models.JsonSettings;
-using IxroNo.Core.Controllers;
 
 
 namespace LMSOffice

@@ -2,7 +2,6 @@ using LMSOEnums;
 using LMSOffice;
 using LMSOHelpers;
 using Microsoft.Office.Interop.Outlook;
-using Microsoft.Office.Tools.Ribbon;
 using Microsoft.Win32;
 using Newtonsoft.Json.Linq;
 using System;
