@@ -607,10 +607,16 @@ namespace LMSOffice
         ExitWindowPanelDwgEvent = 1929,
         ShareCalendarForm = 1930,
         ArchiveOrExportFolder = 1931,
+        CreateRuleMoveToFolder = 1932,
+        /// <summary>
+        /// The two that 002 names (as OutlookValidations) when it backs up Outlook's registry
+        /// values before the exercise.
+        /// </summary>
+        AdvancedOptionsSchedulingEmailReminders = 1933,
         /// <summary>
         /// The last member has no trailing comma, which C# permits. Adding a member after it
         /// requires adding one first.
         /// </summary>
-        CreateRuleMoveToFolder = 1932
+        AdvancedOptionsOtherCalendarWorkWeek = 1934
     }
 }
