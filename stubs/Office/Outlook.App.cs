@@ -1,7 +1,6 @@
 // Stand-in for Microsoft.Office.Interop.Outlook, Outlook's interop assembly, for what 003's LMSOOutlook
 // calls: Outlook is a host program that can't be had here. Plain types holding what is set on them;
-// what the real interop returns as object is object, or dynamic where the code uses it so.
-// Collections are indexed from 1, as Outlook's are.
+// what the real interop returns as object is object. Collections are indexed from 1, as Outlook's are.
 using System.Collections;
 using System.Collections.Generic;
 
@@ -15,7 +14,7 @@ namespace Microsoft.Office.Interop.Outlook
 
         public Inspectors Inspectors { get; } = new Inspectors();
         public NameSpace Session { get { return GetNamespace("MAPI"); } }
-        public string Version { get; set; } = "16.0.0.0";
+        public string Version { get; set; }
         public TimeZones TimeZones { get; } = new TimeZones();
         public Explorer ActiveExplorer() { return Session.activeExplorer; }
     }
@@ -119,7 +118,6 @@ namespace Microsoft.Office.Interop.Outlook
 
     public partial class Category
     {
-        public string Name { get; set; }
     }
 
     public partial class Attachment
@@ -136,7 +134,7 @@ namespace Microsoft.Office.Interop.Outlook
     public partial class Inspector
     {
         public string Caption { get; set; }
-        public dynamic CurrentItem { get; set; }
+        public object CurrentItem { get; set; }
         public object WordEditor { get; set; }
     }
 
@@ -190,14 +188,6 @@ namespace Microsoft.Office.Interop.Outlook
         public bool ReadReceiptRequested { get; set; }
         public bool OriginatorDeliveryReportRequested { get; set; }
     }
-
-    public partial class MeetingItem : OutlookItem, _MeetingItem
-    {
-        public AppointmentItem AssociatedAppointment { get; set; } = new AppointmentItem();
-        public AppointmentItem GetAssociatedAppointment(bool AddToCalendar) { return AssociatedAppointment; }
-    }
-
-    public partial class TaskRequestItem : OutlookItem, _TaskRequestItem { }
 
     public partial class AppointmentItem : OutlookItem, _AppointmentItem
     {
@@ -296,7 +286,6 @@ namespace Microsoft.Office.Interop.Outlook
     {
         public string DisplayName { get; set; }
         public bool IsSelected { get; set; }
-        public MAPIFolder Folder { get; set; }
     }
 
     public partial class CalendarSharing
@@ -314,6 +303,7 @@ namespace Microsoft.Office.Interop.Outlook
         public string ID { get; set; }
     }
 
+    // Each enum can't be split between files: the members the project names, with Outlook's values.
     public enum OlWindowState
     {
         olMaximized = 0,
@@ -323,47 +313,30 @@ namespace Microsoft.Office.Interop.Outlook
 
     public enum OlInspectorClose
     {
-        olSave = 0,
-        olDiscard = 1,
-        olPromptForSave = 2
+        olDiscard = 1
     }
 
     public enum OlNavigationModuleType
     {
         olModuleMail = 0,
         olModuleCalendar = 1,
-        olModuleContacts = 2,
-        olModuleTasks = 3,
-        olModuleJournal = 4,
         olModuleNotes = 5
     }
 
     public enum OlCalendarViewMode
     {
         olCalendarViewDay = 0,
-        olCalendarViewWeek = 1,
-        olCalendarViewMonth = 2,
-        olCalendarViewMultiDay = 3,
-        olCalendarView5DayWeek = 4
+        olCalendarViewMonth = 2
     }
 
     public enum OlViewType
     {
-        olTableView = 0,
-        olCardView = 1,
-        olCalendarView = 2,
-        olIconView = 3,
-        olTimelineView = 4
+        olTableView = 0
     }
 
     public enum OlItemType
     {
-        olMailItem = 0,
-        olAppointmentItem = 1,
-        olContactItem = 2,
-        olTaskItem = 3,
-        olJournalItem = 4,
-        olNoteItem = 5
+        olMailItem = 0
     }
 
     public enum OlObjectClass
@@ -371,6 +344,7 @@ namespace Microsoft.Office.Interop.Outlook
         olOrderField = 144
     }
 
+    /// <summary>All of Outlook's members: the code compares their names with the exercise's.</summary>
     public enum OlTaskStatus
     {
         olTaskNotStarted = 0,
