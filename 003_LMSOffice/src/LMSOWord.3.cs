@@ -24,15 +24,6 @@ namespace LMSOffice
     {
         #region Fields
 
-        public Selection Sel;
-        public bool bDoubleClick;
-        public bool bOpenedDocument;
-        public int CountDocuments;
-        public bool bMacrosSecurityChecked;
-        public bool bValidateMacros;
-        public int images;
-        public int smartArt;
-        public bool EnableImageInspector;
 
         #endregion Fields
 
@@ -429,7 +420,6 @@ namespace LMSOffice
 
         #region Properties
 
-        public string LastPicturePath { get; set; }
 
         #endregion Properties
 

@@ -34,21 +34,10 @@ namespace LMSOffice
 {
     public partial class LMSOWord: LMSOOfficeApp
     {
-        public Microsoft.Office.Interop.Word.Selection Sel;
 
-        public string InsertPictureWindowType = null;
-        public string sTMPLastPicture { get; set; }
-        public string LastPicturePath { get; set; }
-        public int iTMPTotalImages = 0;
-        public List<string> ImagesInserted { get; set; }
 
-        public bool bValidateMacros = true;
 
-        public bool buid;
-        public string imageTitle;
 
-        Microsoft.Office.Interop.Word.InlineShape inlineShape;
-        Microsoft.Office.Interop.Word.ShapeRange shapeRange;
 
         /// <summary>
         /// Probes whether the VBA project of a template can be read, by opening a throwaway

@@ -22,23 +22,6 @@ namespace LMSOffice
     /// </summary>
     public partial class LMSOWord : LMSOOfficeApp
     {
-        public int KeyCount;         // Track keys pressed to assign mark
-        public Microsoft.Office.Interop.Word.Selection Sel;
-        public Hyperlink h;
-        public bool bDoubleClick;           // Track double click event
-        public bool bOpenedDocument;        // Check if a document is open inside Word
-        public string InsertPictureWindowType;  // Insert Picture window type?
-        public string sTMPLastPicture { get; set; }    // Execution time usage for Last inserted picture (Fix name issue when LCAssistPane session ends)
-        public int images;                  // Number of images in current document
-        public int smartArt;                // Number of Smart Arts in current document
-        public int pages;                   // Number of pages in current document
-        public bool buid;                   // Check if current document is Unnamed document (Generated using Ctrl + N)
-        public bool EnableImageInspector;   // Let ImageInspector look for images
-        private Microsoft.Office.Interop.Word.InlineShape inlineShape;
-        private Microsoft.Office.Interop.Word.ShapeRange shapeRange;
-        public string LastPicturePath { get; set; }     // Track last image path added in Image Inspector thread
-        public List<string> ImagesInserted { get; set; }  // Track paths for images inserted with Exam Assistant.
-        public int iTMPTotalImages;         // Track images count in current document
 
         /// <summary>
         /// Explicitly release Word COM Objects

@@ -17,11 +17,9 @@ using Button = System.Windows.Forms.Button;
 using ComboBox = System.Windows.Forms.ComboBox;
 using DataFormats = System.Windows.DataFormats;
 using Graphics = System.Drawing.Graphics;
-using Keys = System.Windows.Input.Keys;
 using ListBox = System.Windows.Forms.ListBox;
 using MessageBox = System.Windows.Forms.MessageBox;
 using MouseButtons = System.Windows.Forms.MouseButtons;
-using PadOptions = LMSOEnums.PadOptions;
 using TextBox = System.Windows.Forms.TextBox;
 using Timer = System.Windows.Forms.Timer;
 namespace LMSOffice;
@@ -51,7 +49,7 @@ public partial class LMSOWord : LMSOOfficeApp
 
     public bool bMacrosSecurityChecked;
 
-    public bool bValidateMacros;
+    public bool bValidateMacros = true;
 
     public int images;
 
