@@ -1,11 +1,13 @@
 namespace LMSOEnums
 {
     /// <summary>
-    /// Decimal places used when a size in points is shown in the learner's unit. ToPoints keeps
-    /// two, as the default margins are written ("0.98", "1.18").
+    /// Decimal places used when a size is turned between points and the learner's unit. ToPoints
+    /// keeps two, as the default margins are written ("0.98", "1.18"); OfFloatToPointsNegative is
+    /// used before a value is made absolute and rounded to whole points, and keeps two as well.
     /// </summary>
     public enum LMSOConvertToNumber
     {
-        ToPoints = 2
+        ToPoints = 2,
+        OfFloatToPointsNegative = 2
     }
 }
