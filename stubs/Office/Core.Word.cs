@@ -62,24 +62,9 @@ namespace Microsoft.Office.Core
         public int RGB { get; set; }
     }
 
-    public partial class CommandBars : IEnumerable
-    {
-        public List<CommandBar> Items { get; } = new List<CommandBar>();
-        public CommandBar this[object Index] => Index is string sName ? Items.Find(bar => bar.Name == sName) : Items[(int)Index - 1];
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
-    }
-
     public partial class CommandBar
     {
-        public string Name { get; set; }
         public bool Visible { get; set; }
-        public CommandBarControls Controls { get; } = new CommandBarControls();
-    }
-
-    public partial class CommandBarControls : IEnumerable
-    {
-        public List<CommandBarControl> Items { get; } = new List<CommandBarControl>();
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
     }
 
     public partial class CommandBarControl

@@ -32,7 +32,6 @@ namespace Microsoft.Vbe.Interop
     {
         public string Name { get; set; }
         public vbext_ComponentType Type { get; set; }
-        public CodeModule CodeModule { get; } = new CodeModule();
 
         /// <summary>Writes the module's code to the file, as the editor's export does.</summary>
         public void Export(string FileName) => System.IO.File.WriteAllText(FileName, CodeModule.Code);
@@ -50,5 +49,4 @@ namespace Microsoft.Vbe.Interop
     }
 
     public enum vbext_ComponentType { vbext_ct_StdModule = 1, vbext_ct_ClassModule = 2, vbext_ct_MSForm = 3, vbext_ct_ActiveXDesigner = 11, vbext_ct_Document = 100 }
-    public enum vbext_ProcKind { vbext_pk_Proc = 0, vbext_pk_Let = 1, vbext_pk_Set = 2, vbext_pk_Get = 3 }
 }

@@ -48,19 +48,13 @@ namespace Microsoft.Office.Interop.Word
 
         public Documents Documents { get; } = new Documents();
         public Document ActiveDocument { get; set; }
-        public Selection Selection { get; set; }
         public Templates Templates { get; } = new Templates();
-        public Options Options { get; } = new Options();
-        public CommandBars CommandBars { get; } = new CommandBars();
         public MsoAutomationSecurity AutomationSecurity { get; set; }
         public WdAlertLevel DisplayAlerts { get; set; }
         public bool DisplayRecentFiles { get; set; }
         public WdWindowState WindowState { get; set; }
         public string Caption { get; set; }
         public string Version { get; set; }
-        public string UserName { get; set; }
-        public string UserInitials { get; set; }
-        public bool Visible { get; set; }
         public int Left { get; set; }
         public int Top { get; set; }
         public int Width { get; set; }
@@ -120,7 +114,6 @@ namespace Microsoft.Office.Interop.Word
     {
         public event DocumentEvents2_BuildingBlockInsertEventHandler BuildingBlockInsert;
 
-        public Application Application { get; set; }
         public string FullName { get; set; }
         public string Name { get; set; }
         public bool Saved { get; set; }
@@ -159,10 +152,8 @@ namespace Microsoft.Office.Interop.Word
     {
         public View View { get; set; } = new View();
         public bool Visible { get; set; }
-        public int Hwnd { get; set; }
     }
 
-    public partial class Windows : WordItems<Window> { }
     public partial class Templates : WordItems<Template> { }
 
     public partial class Template
@@ -281,10 +272,6 @@ namespace Microsoft.Office.Interop.Word
         public WdTabAlignment Alignment { get; set; }
     }
 
-    public partial class Style
-    {
-        public string NameLocal { get; set; }
-    }
 
     public partial class Lists : WordItems<List> { }
     public partial class List
