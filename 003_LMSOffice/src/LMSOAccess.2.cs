@@ -104,7 +104,6 @@ namespace LMSOffice
         public Dictionary<string, string> BtnCaption = new Dictionary<string, string>();
         public Dictionary<string, int> ReduceContr = new Dictionary<string, int>();
 
-        private DispatcherTimer CheckMessageWindows;
         #endregion
 
         #region Constructor

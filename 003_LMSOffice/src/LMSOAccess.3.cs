@@ -18,13 +18,6 @@ namespace LMSOffice
     public partial class LMSOAccess : LMSOOfficeApp
     {
 
-        public int KeyCount;
-        public bool bCorrectAux;
-        public string[] ValuesRow;
-        public int AuxWidth;
-        public int auxQuery;
-        public List<string> tablasItems;
-
         /// <summary>
         /// Release unmanaged access objects
         /// </summary>

@@ -3,7 +3,7 @@ namespace LMSOffice
     /// <summary>
     /// Each member's number, not its name or position, identifies a graded step, so an existing
     /// value must never be changed or reused. The underlying type is short, so every value has to
-    /// stay between -32768 and 32767; the highest used here is 2123, which leaves plenty of room.
+    /// stay between -32768 and 32767; the highest used here is 2144, which leaves plenty of room.
     /// An explicit cast from a larger integer that does not fit wraps silently in an unchecked
     /// context instead of failing. Values are not declared in numeric order and the sequence has
     /// many gaps, so code must not assume a member's position, a contiguous range, or that the next
@@ -712,9 +712,34 @@ namespace LMSOffice
         Off16_Validate_AddADescriptionTable = 2118,
         Off16_Validate_SettingOptions = 2121,
         /// <summary>
-        /// This is the highest value and the last member. Adding new members after it must keep the
+        /// This was the highest value and the last member. Adding new members after it must keep the
         /// numbers unique and no greater than 32767.
         /// </summary>
-        Off16_ResizeRowsForm = 2123
+        Off16_ResizeRowsForm = 2123,
+        /// <summary>
+        /// Names that LMSOAccess's validation and initial actions use. They take new values past
+        /// the highest code above.
+        /// </summary>
+        SSAccDesNameDatabaseHasBeenPreserved = 2124,
+        SSOTGroupF1StyleHasBeenRemoved = 2125,
+        SSOTCreationTabOptionGroupF1StyleHasBeenRemoved = 2126,
+        AccessUseTemplates = 2127,
+        AbreBaseDatosDefecto = 2128,
+        SSDBOTTrackNameAutoCorrectInfoHasBeenChecked = 2129,
+        SSDBOTTrackNameAutoCorrectInfoHasBeenUnchecked = 2130,
+        SSDBOTShowOnlyTextInColumn = 2131,
+        SSOCTrackNameAutoCorrectInfoHasBeenUnchecked = 2132,
+        OpenAccessTable = 2133,
+        TablaAbrirAccess = 2134,
+        OpenAccessQuery = 2135,
+        ConsultaAbrirAccess = 2136,
+        OpenAccessForm = 2137,
+        SSFNameOfFirstArgumentInRunMethodShouldBeCorrectAccess = 2138,
+        SSNameOftheTemplateCorrect = 2139,
+        SSTheFileNameOfTheThemeShouldBe = 2140,
+        SSDBOTUseAspecificTemplate = 2141,
+        TemplateNameCorrect = 2142,
+        WordDOTTheFileNameOfTheThemeShouldBe = 2143,
+        ShowAccessNoQty1 = 2144
     }
 }

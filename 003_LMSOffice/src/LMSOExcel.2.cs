@@ -16,6 +16,7 @@ using Microsoft.Office.Core;
 using LMSOffice.Properties;
 using Newtonsoft.Json;
 using System.Security.Principal;
+using LMSOExcelValidations = LMSOffice.LMSOExcelVal;
 
 namespace LMSOffice
 {

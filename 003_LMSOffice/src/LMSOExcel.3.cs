@@ -38,21 +38,21 @@ namespace LMSOffice
             {
                 List<LMSOValidation> validations = LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList();
                 // if we have validation 1919 we will launch excel with this password :)
-                if (validations.Where(x => x.ExcelValidation == Validations.Excel.OpenPasswordProtectedWorkbook).Count() > 0)
+                if (validations.Where(x => x.ExcelValidation == LMSOExcelVal.Off16_CreCheckPasswordProtectFile).Count() > 0)
                 {
                     // Passes the same password as both the open password and the write-reservation
                     // password; the first matching validation is marked correct once Open returns
                     // without throwing.
-                    string sPassword = validations.Where(x => x.ExcelValidation == Validations.Excel.OpenPasswordProtectedWorkbook).First().Parameters["password"];
+                    string sPassword = validations.Where(x => x.ExcelValidation == LMSOExcelVal.Off16_CreCheckPasswordProtectFile).First().Parameters["password"];
                     excel.Workbooks.Open((object)sFile, Type.Missing, false, Type.Missing, sPassword, sPassword, true, Type.Missing, Type.Missing, true, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
-                    validations.Where(x => x.ExcelValidation == Validations.Excel.OpenPasswordProtectedWorkbook).First().bCorrect = true;
+                    validations.Where(x => x.ExcelValidation == LMSOExcelVal.Off16_CreCheckPasswordProtectFile).First().bCorrect = true;
                 }
                 else
                     excel.Workbooks.Open((object)sFile);
 
                 // if we have validation 1918 we will release workbook sheets protnection clicked
 
-                if (validations.Where(x => x.ExcelValidation == Validations.Excel.UnprotectWorksheets).Count() > 0)
+                if (validations.Where(x => x.ExcelValidation == LMSOExcelVal.Off16_CreCheckProtectSheet).Count() > 0)
                 {
                     // Only the first open workbook is checked, which assumes the file just opened
                     // is Workbooks[1].
@@ -63,7 +63,7 @@ namespace LMSOffice
                             // Type.Missing gives no password, so a sheet protected with a password
                             // makes this throw, and the message is returned as the reason.
                             sheet.Unprotect(Type.Missing);
-                            validations.Where(x => x.ExcelValidation == Validations.Excel.UnprotectWorksheets).First().bCorrect = true;
+                            validations.Where(x => x.ExcelValidation == LMSOExcelVal.Off16_CreCheckProtectSheet).First().bCorrect = true;
                         }
                     }
                 }
@@ -88,12 +88,12 @@ namespace LMSOffice
 
             // if we need to fix template files
             List<LMSOValidation> validations = LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList();
-            if (validations.Where(x => x.ExcelValidation == Validations.Excel.ExternalLinkFormula || x.ExcelValidation == Validations.Excel.ExternalLinkValue || x.ExcelValidation == Validations.Excel.ExternalLinkUpdate).Count() > 0)
+            if (validations.Where(x => x.ExcelValidation == LMSOExcelVal.ExternalLinkFormula || x.ExcelValidation == LMSOExcelVal.ExternalLinkValue || x.ExcelValidation == LMSOExcelVal.ExternalLinkUpdate).Count() > 0)
             {
 
                 // Only the first external-link validation supplies the workbook name; other such
                 // validations are not used to choose a template.
-                string sWorkBookName = validations.Where(x => x.ExcelValidation == Validations.Excel.ExternalLinkFormula || x.ExcelValidation == Validations.Excel.ExternalLinkValue || x.ExcelValidation == Validations.Excel.ExternalLinkUpdate).First().Parameters["WorkbookName"];
+                string sWorkBookName = validations.Where(x => x.ExcelValidation == LMSOExcelVal.ExternalLinkFormula || x.ExcelValidation == LMSOExcelVal.ExternalLinkValue || x.ExcelValidation == LMSOExcelVal.ExternalLinkUpdate).First().Parameters["WorkbookName"];
                 string sPath = Path.Combine(sMyTemplatesFilesPath, sWorkBookName);
                 if (File.Exists(sPath))
                 {

@@ -2,7 +2,7 @@ namespace LMSOffice
 {
     /// <summary>
     /// Each code is stored as a 16-bit signed value, so every member must stay between -32768 and
-    /// 32767. The numbers here run from 236 up to 2054. Codes are not listed in numeric order, and
+    /// 32767. The numbers here run from 236 up to 2081. Codes are not listed in numeric order, and
     /// decimal and hexadecimal literals are mixed. A new code has to be checked against the whole
     /// enum, not just its neighbours, to avoid reusing a value.
     /// </summary>
@@ -715,13 +715,44 @@ namespace LMSOffice
         Creative_TrackingChanges = 1718,
         Off16_ManageConditionalFormattingRules_FormatIndividualCell = 1812,
         /// <summary>
-        /// 0x7f0 is 2032. The last member, 0x806, is 2054 and is the largest code in the enum.
+        /// 0x7f0 is 2032. Off16_InsertCell, 0x806, is 2054.
         /// </summary>
         Off16_CreAddHeader = 0x7f0,
         Off16_CreCheckShapeHiperlinkInSheet = 0x7f1,
         Off16_CreCheckSheetOrientation = 0x7f3,
         Off16_CreHideSheet = 0x7f4,
         Off16_AddShapeObject = 0x7f9,
-        Off16_InsertCell = 0x806
+        Off16_InsertCell = 0x806,
+        /// <summary>
+        /// Names that LMSOExcel's initial actions, its close handler and 002's registry backup use.
+        /// They take new values past the highest code above.
+        /// </summary>
+        DataOPEN = 2055,
+        CreatePivot = 2056,
+        IsValidChartMatchingMatrix = 2057,
+        LMSOSetAutomaticReviewOff = 2058,
+        SetDefaultWorkbookTemplate = 2059,
+        SetDefaultWorksheetTemplate = 2060,
+        AccessVBOMWindowsOff = 2061,
+        AccessVBOMWindowsOn = 2062,
+        GetVisualBasicObject = 2063,
+        ShowChangeIndicator = 2064,
+        DataBaseAccess = 2065,
+        SetThemeColorScheme = 2066,
+        SetThemeColorSchemeOctober = 2067,
+        SetThemeFontSchemeSimple = 2068,
+        SetDocumentTheme = 2069,
+        SaveWorkbookAsTemplate = 2070,
+        SaveWorkbookAsMacroEnabled = 2071,
+        SaveWorkbookInOtherFormat = 2072,
+        IsWorkbookClosed = 2073,
+        IsActiveDocument = 2074,
+        IsWorkbookSavedAs = 2075,
+        CheckWorkbookSavedAsPdf = 2076,
+        CheckWorkbookFileFormat = 2077,
+        ExternalLinkFormula = 2078,
+        ExternalLinkValue = 2079,
+        ExternalLinkUpdate = 2080,
+        BookOpenFunctionalityGeneralCurrency = 2081
     };
 }
