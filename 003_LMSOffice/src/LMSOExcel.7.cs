@@ -18,7 +18,7 @@ namespace LMSOffice
     {
         void ObtenerContieneFormula(Range r)
         {
-            if (string.IsNullOrWhiteSpace(r.FormulaLocal.ToString()))
+            if (!string.IsNullOrWhiteSpace(r.FormulaLocal.ToString()))
             {
                 ContenganFormula.Add(r.Value2.ToString());
             }
