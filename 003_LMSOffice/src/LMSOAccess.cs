@@ -4,7 +4,6 @@ using Microsoft.Office.Interop.Access;
 using System.Windows;
 using System.Timers;
 using System.Windows.Controls;
-using LMSOffice.LMSODialogos;
 using System.Media;
 using LMSOffice.Properties;
 using Microsoft.Office.Interop.Access.Dao;

@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Outlook;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Word = Microsoft.Office.Interop.Word;
 using DataTable = System.Data.DataTable;
-using FormulaPlot = LMSOffice.LMSODataTypes.FormulaPlot;
 using Thread = System.Threading.Thread;
 
 namespace LMSOffice

@@ -181,7 +181,7 @@ namespace LMSOffice
                     }
                     break;
                 case LMSOExcelVal.GeneralValidation_CheckFunction:
-                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Select(r => r.FormulaLocal.ToString()).Any(scope.gnq))
+                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Select(r => (string)r.FormulaLocal.ToString()).Any(scope.gnq))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.ReferencingOtherWorksheetsFormulas_LinkingData:
@@ -229,7 +229,7 @@ namespace LMSOffice
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.Worksheet_functionconcatenate:
-                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Where(scope.ContainsFunction).Select(r => r.FormulaLocal.ToString()).Any(scope.ContainsSecondText))
+                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Where(scope.ContainsFunction).Select(r => (string)r.FormulaLocal.ToString()).Any(scope.ContainsSecondText))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.Worksheet_Sort:
