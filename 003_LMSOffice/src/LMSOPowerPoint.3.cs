@@ -25,34 +25,34 @@ namespace LMSOffice
         {
             try
             {
-                LMSOValidation.LMSOPowerPointVal o = v.PowerPointValidation;
+                LMSOPowerPointVal o = v.PowerPointValidation;
                 switch (o)
                 {
-                    case LMSOValidation.LMSOPowerPointVal.pptCompatibilidadDeAnalisisDeUsabilidadRelacionadoConTituloAutorTemasStatus: //2244
+                    case LMSOPowerPointVal.pptCompatibilidadDeAnalisisDeUsabilidadRelacionadoConTituloAutorTemasStatus: //2244
                         // All three properties must contain their expected text, ignoring case.
                         // The parameter key is spelled "ContenStatus", and data files must use
                         // that key.
                         if (pptPresentation != null && (LMSOSysTools.GetDocumentProperty(pptPresentation.BuiltInDocumentProperties, "Title").IndexOf(v.Parameters["Title"], StringComparison.OrdinalIgnoreCase) > -1 && LMSOSysTools.GetDocumentProperty(pptPresentation.BuiltInDocumentProperties, "KeyWords").IndexOf(v.Parameters["KeyWords"], StringComparison.OrdinalIgnoreCase) > -1 && LMSOSysTools.GetDocumentProperty(pptPresentation.BuiltInDocumentProperties, "Content status").IndexOf(v.Parameters["ContenStatus"], StringComparison.OrdinalIgnoreCase) > -1))
                             v.bCorrect = true;
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptResultadoPladeado: //2246
+                    case LMSOPowerPointVal.pptResultadoPladeado: //2246
                         if (pptPresentation != null && pptPresentation.PrintOptions.HighQuality.ToString().Equals(v.Parameters["Estado"]))
                             v.bCorrect = true;
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptImprimoConFormatoPersonalDiapositivas: //2247
+                    case LMSOPowerPointVal.pptImprimoConFormatoPersonalDiapositivas: //2247
                         // All four print options are compared by their enum member names, so the
                         // parameters must hold names such as the PpPrintOutputType member names
                         // and not numeric values.
                         if (pptPresentation != null && pptPresentation.PrintOptions.OutputType.ToString().Equals(v.Parameters["Slide"]) && pptPresentation.PrintOptions.HandoutOrder.ToString().Equals(v.Parameters["Orden"]) && pptPresentation.PrintOptions.FitToPage.ToString().Equals(v.Parameters["FitToPage"]) && pptPresentation.PrintOptions.PrintColorType.ToString().Equals(v.Parameters["Color"]))
                             v.bCorrect = true;
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptCambioTipoPunteroVisualizacionMientrasPresentaExposicion: //2250
+                    case LMSOPowerPointVal.pptCambioTipoPunteroVisualizacionMientrasPresentaExposicion: //2250
                         // This reads SlideShowWindow, which throws when no slide show is running.
                         // That COM error then falls through to the handler below.
                         if (pptPresentation != null && pptPresentation.SlideShowWindow.View.PointerType.ToString().Equals(v.Parameters["Pointer"]))
                             v.bCorrect = true;
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptAlineaTextoIzquierdaConListasVietas: //2276
+                    case LMSOPowerPointVal.pptAlineaTextoIzquierdaConListasVietas: //2276
                         // Slides, Shapes and Paragraphs are 1-based. "Slide" must be between 1 and
                         // Slides.Count.
                         if (pptPresentation != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
@@ -75,7 +75,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptIngresoTablaTresColumnasCualquierTemaPodraUtilizarElModeloPlantillaColeccionConCaracteristicasNumeroIDPackPASTASDesarrolloDelProducto: //2277
+                    case LMSOPowerPointVal.pptIngresoTablaTresColumnasCualquierTemaPodraUtilizarElModeloPlantillaColeccionConCaracteristicasNumeroIDPackPASTASDesarrolloDelProducto: //2277
                         if (pptPresentation != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             for (int s = 1; s <= pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes.Count; s++)
@@ -89,7 +89,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptRevisoRespondoComentariosAlresponder: //2280
+                    case LMSOPowerPointVal.pptRevisoRespondoComentariosAlresponder: //2280
                         if (pptPresentation != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]) && pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Comments.Count >= 1)
                         {
                             for (int s = 1; s <= pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Comments.Count; s++)
@@ -114,7 +114,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptMargenesDocumentoPTraselladoEsquinasFolioDocExpLef25IZQ: //2464
+                    case LMSOPowerPointVal.pptMargenesDocumentoPTraselladoEsquinasFolioDocExpLef25IZQ: //2464
                         if (ppt != null)
                         {
                             foreach (PowerOffice.Shape oShape in pptPresentation.SlideMaster.Shapes)
@@ -133,7 +133,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptEnTextoCreoLosSapcios: //2468
+                    case LMSOPowerPointVal.pptEnTextoCreoLosSapcios: //2468
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             foreach (PowerOffice.Shape oShape in pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes)
@@ -153,7 +153,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptEnTextoLaEntradaProximoTextoPredeterminadoManteniendoPatronPrimerSegundoNivel: //2469
+                    case LMSOPowerPointVal.pptEnTextoLaEntradaProximoTextoPredeterminadoManteniendoPatronPrimerSegundoNivel: //2469
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             foreach (PowerOffice.Shape oShape in pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes)
@@ -173,7 +173,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptLaEstrategiaVencidSeraEntradaNumeroCincoNumerales1Al5: //2470
+                    case LMSOPowerPointVal.pptLaEstrategiaVencidSeraEntradaNumeroCincoNumerales1Al5: //2470
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             // Any effect in the slide's main sequence whose EffectType name equals
@@ -188,7 +188,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptMostrarTemaTresCambioAutomatiocoCadaUnoSeisSegundosConRedoblando: //2472
+                    case LMSOPowerPointVal.pptMostrarTemaTresCambioAutomatiocoCadaUnoSeisSegundosConRedoblando: //2472
                         if (ppt != null)
                         {
                             // This is a two-call check. The first call, made while a PowerPoint
@@ -207,7 +207,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptDiapositivaEstiloLuminoso31: //2476
+                    case LMSOPowerPointVal.pptDiapositivaEstiloLuminoso31: //2476
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             foreach (PowerOffice.Shape oShape in pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes)
@@ -226,7 +226,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptDetectoColumnaTextoParteIzquierda: //2477
+                    case LMSOPowerPointVal.pptDetectoColumnaTextoParteIzquierda: //2477
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             foreach (PowerOffice.Shape oShape in pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes)
@@ -256,7 +256,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptDetectoPanelNotasModificaciones: //2478
+                    case LMSOPowerPointVal.pptDetectoPanelNotasModificaciones: //2478
                         if (ppt != null)
                         {
                             PowerCore.MsoTriState p2478_1 = PowerCore.MsoTriState.msoFalse;
@@ -276,7 +276,7 @@ namespace LMSOffice
                                 v.bCorrect = true;
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptEnTextoCreoParrafoQueComienzaConLasPalabrasQueInformacionFondoFondoDeDegradadoOpacidadDel50PorcientoDireccionHaciaAbajoRelleno: //2482
+                    case LMSOPowerPointVal.pptEnTextoCreoParrafoQueComienzaConLasPalabrasQueInformacionFondoFondoDeDegradadoOpacidadDel50PorcientoDireccionHaciaAbajoRelleno: //2482
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             for (int s = 1; s <= pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes.Count; s++)
@@ -316,7 +316,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptLogoAltoAnchoDatosAltoAnchoPredeterminadosInformacionInternaConfidencial: //2483
+                    case LMSOPowerPointVal.pptLogoAltoAnchoDatosAltoAnchoPredeterminadosInformacionInternaConfidencial: //2483
                         if (ppt != null)
                         {
                             // The expected sizes are rounded to 1 decimal place, so they must
@@ -340,7 +340,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptTerceraAnimacionRespuestaRespondeA: //2500
+                    case LMSOPowerPointVal.pptTerceraAnimacionRespuestaRespondeA: //2500
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             PowerOffice.Sequence s = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].TimeLine.MainSequence;
@@ -363,7 +363,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptTransicionesCreoEfectosEntradaSuavesAspectoComposicionPresentacion: //2514
+                    case LMSOPowerPointVal.pptTransicionesCreoEfectosEntradaSuavesAspectoComposicionPresentacion: //2514
                         if (ppt != null)
                         {
                             string trans2514_1 = "none";
@@ -397,7 +397,7 @@ namespace LMSOffice
                                 v.bCorrect = true;
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptEnFormaOvaloPosicionHArribaVAbajoAlineadoCentroPlantilla: //2515
+                    case LMSOPowerPointVal.pptEnFormaOvaloPosicionHArribaVAbajoAlineadoCentroPlantilla: //2515
                         if (ppt != null)
                         {
                             PowerOffice.Shapes oShapes2515 = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes;
@@ -461,7 +461,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptEnFormaOvaloAAltoCAnchoBCentimetros: //2516
+                    case LMSOPowerPointVal.pptEnFormaOvaloAAltoCAnchoBCentimetros: //2516
                         if (ppt != null)
                         {
                             PowerOffice.Shapes oShapes2516 = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes;
@@ -517,7 +517,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptPantallaCompleta: //2524
+                    case LMSOPowerPointVal.pptPantallaCompleta: //2524
                         if (ppt != null)
                         {
                             try
@@ -531,7 +531,7 @@ namespace LMSOffice
                             catch { }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptGrabaunvideracionporTresSegundosconlaAplicacionPlataformaLMSGrabarFragmentoVideo: //2527
+                    case LMSOPowerPointVal.pptGrabaunvideracionporTresSegundosconlaAplicacionPlataformaLMSGrabarFragmentoVideo: //2527
                         if (ppt != null)
                         {
                             // This is a two-call check. The first phase waits for a window whose
@@ -564,7 +564,7 @@ namespace LMSOffice
                             }
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptProporcionInformeLocalizadoPorcentajesReportesPlantillaGenerico: //2540
+                    case LMSOPowerPointVal.pptProporcionInformeLocalizadoPorcentajesReportesPlantillaGenerico: //2540
                         if (ppt != null && pptPresentation.Slides.Count >= int.Parse(v.Parameters["Slide"]))
                         {
                             PowerOffice.Shapes oShapes2540 = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes;
@@ -607,7 +607,7 @@ namespace LMSOffice
 
                         }
                         break;
-                    case LMSOValidation.LMSOPowerPointVal.pptAplicoPlantilla: //2541
+                    case LMSOPowerPointVal.pptAplicoPlantilla: //2541
                         if (pptPresentation != null)
                         {
                             // TemplatesName is a '|'-separated list of accepted names. An exact,

@@ -181,7 +181,7 @@ namespace LMSOffice
                 // True when no exam validation asks for the window to be shown; on error it stays
                 // true.
                 bResult = LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList().
-                                        FirstOrDefault(Validation => Validation.PowerPointValidation == LMSORunPowerPointValidatorFunction.LMSO_ShowWindowApp) == null;
+                                        FirstOrDefault(Validation => Validation.PowerPointValidation == LMSOPowerPointVal.LMSO_ShowWindowApp) == null;
             }
             catch (Exception exc)
             { LMSO_ValidationPerformed_Event(LMSOValidationEstatus.Abortar, string.Format("Failed on LMSO_ShowWindowApp (power point): {0}", exc.Message)); }
