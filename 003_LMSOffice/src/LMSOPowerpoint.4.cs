@@ -1,10 +1,8 @@
 using System;
 using System.Linq;
-using SystemTools;
 using System.Runtime.InteropServices;
 using LMSOEnums;
 using System.Collections.Concurrent;
-using ToolsLMSOffice;
 
 namespace LMSOffice
 {

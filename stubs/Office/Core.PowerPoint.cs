@@ -12,14 +12,6 @@ namespace Microsoft.Office.Core
         msoFalse = 0
     }
 
-    public enum MsoShapeType
-    {
-        msoEmbeddedOLEObject = 7,
-        msoPicture = 13,
-        msoMedia = 16,
-        msoTextBox = 17
-    }
-
     public enum MsoPictureEffectType
     {
         msoEffectBackgroundRemoval = 1

@@ -103,7 +103,6 @@ namespace Microsoft.Office.Interop.PowerPoint
         public float Width { get; set; }
         public float Height { get; set; }
         public MsoTriState DisplayGridLines { get; set; }
-        public CommandBars CommandBars { get; set; }
 
         public void Activate()
         {
@@ -170,6 +169,13 @@ namespace Microsoft.Office.Interop.PowerPoint
         public void Close()
         {
         }
+    }
+
+    public partial class DocumentWindows
+    {
+        public int Count => Items.Count;
+
+        public DocumentWindow this[int Index] => Items[Index - 1];
     }
 
     public partial class DocumentWindow
