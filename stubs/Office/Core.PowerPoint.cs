@@ -6,12 +6,6 @@ using System.Collections.Generic;
 
 namespace Microsoft.Office.Core
 {
-    public enum MsoTriState
-    {
-        msoTrue = -1,
-        msoFalse = 0
-    }
-
     public enum MsoPictureEffectType
     {
         msoEffectBackgroundRemoval = 1
@@ -25,10 +19,6 @@ namespace Microsoft.Office.Core
     public enum MsoFillType
     {
         msoFillSolid = 1
-    }
-
-    public enum MsoAutoShapeType
-    {
     }
 
     public enum MsoPresetTextEffect
@@ -54,11 +44,6 @@ namespace Microsoft.Office.Core
         }
     }
 
-    public partial class CommandBar
-    {
-        public bool Visible { get; set; }
-    }
-
     public partial class SmartArt
     {
         public SmartArtLayout Layout { get; set; } = new SmartArtLayout();
@@ -67,45 +52,9 @@ namespace Microsoft.Office.Core
         public SmartArtNodes Nodes { get; set; } = new SmartArtNodes();
     }
 
-    public partial class SmartArtLayout
-    {
-        public string Name { get; set; }
-    }
-
-    public partial class SmartArtQuickStyle
-    {
-        public string Name { get; set; }
-    }
-
-    public partial class SmartArtColor
-    {
-        public string Name { get; set; }
-    }
-
-    /// <summary>Nodes counted from 1, as in Office.</summary>
-    public partial class SmartArtNodes : IEnumerable
-    {
-        public List<SmartArtNode> Items { get; } = new List<SmartArtNode>();
-
-        public SmartArtNode this[object Index] => Items[(int)Index - 1];
-
-        public IEnumerator GetEnumerator() => Items.GetEnumerator();
-    }
-
-    public partial class SmartArtNode
-    {
-        public TextFrame2 TextFrame2 { get; set; } = new TextFrame2();
-    }
-
     public partial class TextFrame2
     {
-        public TextRange2 TextRange { get; set; } = new TextRange2();
         public TextColumn2 Column { get; set; } = new TextColumn2();
-    }
-
-    public partial class TextRange2
-    {
-        public string Text { get; set; } = "";
     }
 
     public partial class TextColumn2
