@@ -10,7 +10,7 @@ namespace LMSOfficeManage
         /// Reads the default command of the "lmso" protocol handler. Returns null unless the key
         /// exists and its command mentions LMSOfficeApp.
         /// </summary>
-        private string GetSelravelPath()
+        public string GetSelravelPath()
         {
             string result = null;
             using (var registryKey = Registry.ClassesRoot.OpenSubKey(@"lmso\shell\open\command", false))

@@ -103,12 +103,7 @@ namespace LMSOfficeWinService
         /// </summary>
         private static string GetAppPath()
         {
-            string path = Registry.GetValue(@"HKEY_CLASSES_ROOT\lmso\shell\open\command", "", null) as string;
-            if (string.IsNullOrEmpty(path) || path.IndexOf("LMSOfficeApp", StringComparison.OrdinalIgnoreCase) < 0)
-            {
-                return null;
-            }
-            return path.Replace("\"%1\"", "").Trim().Trim('"');
+            return new ManageSelravelService().GetSelravelPath()?.Trim('"');
         }
 
         private static JAppSession Start(string sPath, string sArguments)
