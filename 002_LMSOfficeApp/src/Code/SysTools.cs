@@ -324,14 +324,7 @@ namespace LMSOfficeApp.Code
 
         public static void CloseWebService(SelravelClient ws)
         {
-            try
-            {
-                ws.Close();
-            }
-            catch (Exception)
-            {
-                ws.Abort();
-            }
+            CloseClient(ws);
         }
 
         public static SelravelfuClient GetUploadService(string sURLCoursePage, string sURLWService, bool bUseLocalWebService)
@@ -341,6 +334,14 @@ namespace LMSOfficeApp.Code
         }
 
         public static void CloseUploadService(SelravelfuClient ws)
+        {
+            CloseClient(ws);
+        }
+
+        /// <summary>
+        /// Closes a service client; one whose channel has faulted can only be aborted.
+        /// </summary>
+        private static void CloseClient(ICommunicationObject ws)
         {
             try
             {
