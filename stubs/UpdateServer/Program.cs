@@ -1,8 +1,8 @@
 // Stand-in for the update web service (SOAP, contract SelravelUpdateSoap) that 006's SearchUpdates
 // asks for an exam's files through JUpdates/Reference.cs; the real server can't be had here.
-// It answers GetFilesInformation with every file in the folder that it is given (sRoot: the
-// folder's name, sPath: the subfolder, sCheckSum: the file's MD5 in hex, sURL: where this server
-// serves it) and serves those files by GET.
+// It answers GetFilesInformation with the files of the exam, kept in <folder>/<idLanguage>/<idExam>/
+// (sRoot: the folder's name, sPath: the file's subfolder in the folder, sCheckSum: the file's MD5
+// in hex, sURL: where this server serves it) and serves those files by GET.
 //   UpdateServer.exe <folder> [http://localhost:8487/]
 using System;
 using System.IO;
@@ -89,11 +89,13 @@ namespace UpdateServer
                 context.Response.StatusCode = 400;
                 return;
             }
-            Console.WriteLine("GetFilesInformation idLanguage={0} idExam={1}", (string)request.Element(XName.Get("idLanguage", Ns)), (string)request.Element(XName.Get("idExam", Ns)));
+            string idLanguage = (string)request.Element(XName.Get("idLanguage", Ns)), idExam = (string)request.Element(XName.Get("idExam", Ns));
+            Console.WriteLine("GetFilesInformation idLanguage={0} idExam={1}", idLanguage, idExam);
 
             XNamespace ns = Ns;
             XNamespace soap = "http://schemas.xmlsoap.org/soap/envelope/";
-            var files = Directory.GetFiles(folder, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).ToArray();
+            string exam = Path.Combine(folder, idLanguage, idExam);
+            var files = Directory.Exists(exam) ? Directory.GetFiles(exam, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal).ToArray() : new string[0];
             var result = new XElement(ns + "GetFilesInformationResult", files.Select((file, i) =>
             {
                 string sPath = Path.GetDirectoryName(file.Substring(folder.Length + 1));

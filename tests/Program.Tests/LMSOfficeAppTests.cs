@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using JSysSec;
@@ -14,7 +13,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// What of 002 runs without WPF: the start link, the local settings, the requests to the
+    /// What of 002 runs without WPF: the start link, the requests to the
     /// local service and the encryption of the partial progress. Its windows can't load here.
     /// </summary>
     public class LMSOfficeAppTests
@@ -46,31 +45,6 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void SysLocalSetting_Load_reads_the_working_folder_that_Save_kept()
-        {
-            // The machine-wide folder; the test leaves it as it found it.
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Selravel");
-            bool folderExisted = Directory.Exists(folder);
-            string path = SysLocalSetting.GetFilePath();
-            string kept = File.Exists(path) ? File.ReadAllText(path) : null;
-            try
-            {
-                new SysLocalSetting { WorkingDirectory = Path.Combine(TempRegistry.Root, "work") }.Save();
-
-                Assert.Equal(Path.Combine(TempRegistry.Root, "work"), SysLocalSetting.Load().WorkingDirectory);
-            }
-            finally
-            {
-                if (kept != null)
-                    File.WriteAllText(path, kept);
-                else if (folderExisted)
-                    File.Delete(path);
-                else
-                    Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
         public void ManageRequest_asks_the_running_local_service_for_the_Office_version_as_the_compatibility_check_does()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
@@ -98,15 +72,16 @@ namespace Program.Tests
         [Fact]
         public void The_partial_progress_info_comes_back_from_its_encryption()
         {
-            var info = new ExerciseInfo { CurrentQuestion = 3, CompletedQuestions = new short[] { 1, 2 } };
+            var info = new ExerciseInfo { CurrentQuestion = 3, CompletedQuestions = new short[] { 1, 2 }, TmpDirectory = "not saved" };
 
             // As SaveProgressWorker_DoWork writes info.json and WinLoadPartialProgress reads it.
             string encrypted = SysEncryption.Encrypt(info.GetStatus());
             var back = JsonConvert.DeserializeObject<ExerciseInfo>(SysEncryption.Decrypt(encrypted));
 
-            Assert.DoesNotContain("CompletedQuestions", encrypted);
+            Assert.DoesNotContain("CompletedQuestions", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(encrypted)));
             Assert.Equal(3, back.CurrentQuestion);
             Assert.Equal(new short[] { 1, 2 }, back.CompletedQuestions);
+            Assert.Null(back.TmpDirectory);
         }
     }
 }

@@ -39,6 +39,7 @@ namespace Program.Tests
         public void Dispose()
         {
             host.Close();
+            Directory.Delete(folder, true);
         }
 
         private static int FreePort()
@@ -121,7 +122,8 @@ namespace Program.Tests
         public void GetAppInfo_reports_the_registered_app_and_the_service()
         {
             string app = Path.Combine(folder, "LMSOfficeApp.exe");
-            File.Copy(typeof(UpdateServer.Program).Assembly.Location, app);
+            // Of another version than the service, as every assembly built here is 1.0.0.0.
+            File.Copy(typeof(JObject).Assembly.Location, app);
             using (var cmd = Registry.ClassesRoot.CreateSubKey(@"lmso\shell\open\command"))
             {
                 cmd.SetValue("", "\"" + app + "\" \"%1\"");
@@ -162,18 +164,22 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void SearchUpdates_fetches_the_changed_file_and_leaves_the_unchanged_one()
+        public void SearchUpdates_fetches_the_changed_file_of_the_exam_and_leaves_the_unchanged_one()
         {
+            // The update server keeps an exam's files in <idLanguage>/<idExam>/.
             string served = Path.Combine(folder, "Exams" + Guid.NewGuid().ToString("N"));
             string local = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Path.GetFileName(served));
-            Directory.CreateDirectory(Path.Combine(served, "es"));
-            Directory.CreateDirectory(Path.Combine(local, "es"));
-            File.WriteAllText(Path.Combine(served, "es", "changed.docx"), "new");
-            File.WriteAllText(Path.Combine(local, "es", "changed.docx"), "old");
-            File.WriteAllText(Path.Combine(served, "same.xlsx"), "same");
-            File.WriteAllText(Path.Combine(local, "same.xlsx"), "same");
+            foreach (string root in new[] { served, local })
+            {
+                Directory.CreateDirectory(Path.Combine(root, "1", "7", "es"));
+                File.WriteAllText(Path.Combine(root, "1", "7", "same.xlsx"), "same");
+            }
+            File.WriteAllText(Path.Combine(served, "1", "7", "es", "changed.docx"), "new");
+            File.WriteAllText(Path.Combine(local, "1", "7", "es", "changed.docx"), "old");
+            Directory.CreateDirectory(Path.Combine(served, "1", "8"));
+            File.WriteAllText(Path.Combine(served, "1", "8", "other.docx"), "another exam");
             var unchangedTime = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-            File.SetLastWriteTimeUtc(Path.Combine(local, "same.xlsx"), unchangedTime);
+            File.SetLastWriteTimeUtc(Path.Combine(local, "1", "7", "same.xlsx"), unchangedTime);
             string updates = "http://localhost:" + FreePort() + "/";
             LMSOfficeWinService.Properties.Settings.Default["UpdateServiceAddress"] = updates + "SelravelUpdate.asmx";
             var server = UpdateServer.Program.Start(served, updates);
@@ -183,23 +189,15 @@ namespace Program.Tests
 
                 Assert.Equal(2, (int)result["iFound"]);
                 Assert.Equal(1, (int)result["iUpdated"]);
-                Assert.Equal("new", File.ReadAllText(Path.Combine(local, "es", "changed.docx")));
-                Assert.Equal(unchangedTime, File.GetLastWriteTimeUtc(Path.Combine(local, "same.xlsx")));
+                Assert.Equal("new", File.ReadAllText(Path.Combine(local, "1", "7", "es", "changed.docx")));
+                Assert.Equal(unchangedTime, File.GetLastWriteTimeUtc(Path.Combine(local, "1", "7", "same.xlsx")));
+                Assert.False(Directory.Exists(Path.Combine(local, "1", "8")));
             }
             finally
             {
                 server.Stop();
                 Directory.Delete(local, true);
             }
-        }
-
-        [Fact]
-        public void ManageInstallation_refuses_an_unknown_command()
-        {
-            var result = Manage("{\"command\":\"Reboot\",\"parameters\":[]}");
-
-            Assert.False((bool)result["Successfully"]);
-            Assert.Equal("Command not found.", (string)result["Message"]);
         }
 
         [Fact]

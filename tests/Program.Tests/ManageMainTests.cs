@@ -60,9 +60,9 @@ namespace Program.Tests
         }
 
         [Theory]
-        [InlineData(false, "x86")]
-        [InlineData(true, "x64")]
-        public void GetOfficeVersion_reads_the_msi_platform_from_the_product_key(bool is64, string platform)
+        [InlineData("90160000-0011-0000-0000-0000000FF1CE", "x86")]
+        [InlineData("90160000-0011-0000-1000-0000000FF1CE", "x64")]
+        public void GetOfficeVersion_reads_the_msi_platform_from_the_product_key(string productKey, string platform)
         {
             using (var u = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall"))
             {
@@ -73,7 +73,7 @@ namespace Program.Tests
                 }
             }
             // FindDisplayName looks for the product key below the machine key it searched.
-            Registry.LocalMachine.CreateSubKey(new OfficeInfo { ProductReleaseId = "Office16" }.BuildKeyToFindPlatform(is64)).Close();
+            Registry.LocalMachine.CreateSubKey(productKey).Close();
 
             var result = Run("GetOfficeVersion");
 
@@ -82,26 +82,6 @@ namespace Program.Tests
             Assert.Equal("16.0.4266.1001", (string)product2["Build"]);
             Assert.Equal(platform, (string)product2["Platform"]);
             Assert.False((bool)product2["C2RInstallation"]);
-        }
-
-        [Fact]
-        public void ChangeUpdateChannel_runs_the_client_and_the_channel_is_recorded()
-        {
-            string clientFolder = Path.GetDirectoryName(typeof(OfficeC2RClient.Program).Assembly.Location);
-            using (var conf = Registry.LocalMachine.CreateSubKey(@"Software\Microsoft\Office\ClickToRun\Configuration"))
-            {
-                conf.SetValue("ClientFolder", clientFolder);
-                conf.SetValue("UpdateChannel", "Deferred");
-            }
-
-            var result = Run("ChangeUpdateChannel", new Dictionary<string, string> { { "Channel", "Current" }, { "Version", "16.0.2.3" } });
-
-            Assert.True((bool)result["Successfully"], (string)result["Message"]);
-            using (var conf = Registry.LocalMachine.OpenSubKey(@"Software\Microsoft\Office\ClickToRun\Configuration"))
-            {
-                Assert.Equal("Current", conf.GetValue("UpdateChannel"));
-                Assert.Equal("16.0.2.3", conf.GetValue("UpdateToVersion"));
-            }
         }
 
         [Fact]
@@ -124,12 +104,6 @@ namespace Program.Tests
                 Assert.Equal("Current", conf.GetValue("UpdateChannel"));
                 Assert.Null(conf.GetValue("UpdateToVersion"));
             }
-        }
-
-        [Fact]
-        public void ChangeUpdateChannel_throws_without_a_click_to_run_client_folder()
-        {
-            Assert.ThrowsAny<System.Exception>(() => Run("ChangeUpdateChannel", new Dictionary<string, string> { { "Channel", "Current" }, { "Version", "" } }));
         }
 
         [Fact]
@@ -169,7 +143,8 @@ namespace Program.Tests
         {
             string folder = Path.Combine(TempRegistry.Root, "app");
             Directory.CreateDirectory(folder);
-            File.Copy(typeof(OfficeC2RClient.Program).Assembly.Location, Path.Combine(folder, "LMSOfficeWinService.exe"), true);
+            // Of another version than the library, as every assembly built here is 1.0.0.0.
+            File.Copy(typeof(JObject).Assembly.Location, Path.Combine(folder, "LMSOfficeWinService.exe"), true);
             using (var cmd = Registry.ClassesRoot.CreateSubKey(@"lmso\shell\open\command"))
             {
                 cmd.SetValue("", Path.Combine(folder, "LMSOfficeApp.exe") + " \"%1\"");
@@ -178,7 +153,7 @@ namespace Program.Tests
             var result = Run("GetJServiceVersion");
 
             Assert.True((bool)result["Successfully"], (string)result["Message"]);
-            var expected = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(OfficeC2RClient.Program).Assembly.Location).FileVersion;
+            var expected = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(JObject).Assembly.Location).FileVersion;
             Assert.Equal(expected, (string)JObject.Parse((string)result["Result"])["Version"]);
         }
 

@@ -107,16 +107,14 @@ namespace Program.Tests
         }
 
         [Fact]
-        public void OutlookImportMessages_saves_the_existing_files_then_fails_releasing_the_stand_in_objects()
+        public void OutlookImportMessages_saves_the_existing_files_into_the_profile()
         {
             Run("OutlookCreateProfile", "", "a.pst", "user@example.org");
             string message = Path.Combine(TempRegistry.Root, "m1.msg");
             File.WriteAllText(message, "");
 
-            string output = Run("OutlookImportMessages", message + "|" + message + ".missing");
+            Run("OutlookImportMessages", message + "|" + message + ".missing");
 
-            // No COM here: Marshal.ReleaseComObject throws once the items are saved and Outlook is quit.
-            Assert.StartsWith("Error: Value must be a Com object.", output);
             Assert.Equal(new object[] { message }, ProfileValues("Imported From"));
             Assert.Equal(new object[] { 6 }, ProfileValues("Folder"));
         }

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -14,16 +16,20 @@ namespace Program.Tests
     {
         public static readonly string Root = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
 
+        private static readonly Type KeyHandler = typeof(RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler");
+        private const BindingFlags AnyStatic = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static;
+
         static TempRegistry()
         {
             Directory.CreateDirectory(Path.Combine(Root, "home"));
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Root, "machine"));
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "home"));
-            // Mono took its HKCU folder from HOME when the process started; the programs that the
-            // tests start read the variable above, and this process is pointed at the same folder.
-            typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler")
-                .GetField("user_store", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
-                .SetValue(null, Path.Combine(Root, "home", ".mono", "registry"));
+            // Mono took its stores from HOME and MONO_REGISTRY_PATH once; the programs that the
+            // tests start read the variables above, and this process is pointed at the same folders.
+            KeyHandler.GetField("user_store", AnyStatic).SetValue(null, Path.Combine(Root, "home", ".mono", "registry"));
+            KeyHandler.GetField("machine_store", AnyStatic).SetValue(null, Path.Combine(Root, "machine"));
+            // The tests run in an application domain of their own, unloaded when the run ends.
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => Directory.Delete(Root, true);
         }
 
         /// <summary>
@@ -62,7 +68,10 @@ namespace Program.Tests
             }
         }
 
-        /// <summary>Empties the machine and user stores; call at the start of a test.</summary>
+        /// <summary>
+        /// Empties the machine and user stores; call at the start of a test. Refuses to empty a
+        /// hive that is kept outside the temporary folder.
+        /// </summary>
         public static void Reset()
         {
             // The folders made by CreateKeyFolder can't be opened through the registry: remove them first.
@@ -77,8 +86,15 @@ namespace Program.Tests
                     }
                 }
             }
-            foreach (var hive in new[] { Microsoft.Win32.Registry.LocalMachine, Microsoft.Win32.Registry.ClassesRoot, Microsoft.Win32.Registry.CurrentUser, Microsoft.Win32.Registry.Users })
+            foreach (var hive in new[] { Registry.LocalMachine, Registry.ClassesRoot, Registry.CurrentUser, Registry.Users })
             {
+                // A hive that was opened before the stores were pointed here stays on the machine's store.
+                object handler = KeyHandler.GetMethod("Lookup", AnyStatic).Invoke(null, new object[] { hive, true });
+                string dir = (string)KeyHandler.GetField("Dir").GetValue(handler);
+                if (!dir.StartsWith(Root + Path.DirectorySeparatorChar))
+                {
+                    throw new InvalidOperationException(hive.Name + " is kept in " + dir + ", outside " + Root + ": nothing is deleted.");
+                }
                 foreach (var name in hive.GetSubKeyNames())
                 {
                     hive.DeleteSubKeyTree(name, false);
