@@ -217,7 +217,7 @@ namespace LMSOfficeApp
                 // files as they are zipped.
                 FileStatus.SetMD5(FilesStatus);
                 DirectoryInfo oNewTemporalDir = FileStatus.CopyFilesToTempDirectory(Data.sWorkingDirectory,
-                                                                                    InitialFilesStatus, FilesStatus);
+                                                                                    InitialFilesStatus, FilesStatus, SysGlobal.OficeApp.dUTCExerciseStart);
                 ProgressInfo.FilesInfo = FilesStatus;
 
                 if (question != null)

@@ -25,13 +25,6 @@ namespace LMSOEnums
     }
 
     /// <summary>
-    /// Named by the Word class; no member is used.
-    /// </summary>
-    public enum PadOptions
-    {
-    }
-
-    /// <summary>
     /// The number of decimals ConvertUnists and ConvertUnistsInverst round a size to.
     /// </summary>
     public enum LMSOConvertToNumber

@@ -51,7 +51,6 @@ namespace LMSOffice
         private void LMSOExcel_Expert(LMSOQuestions Question, LMSOValidation v)
         {
             ap scope = new ap { v = v, gmq = this };
-            List<LMSOValidation> lValidations = LMSO_ExamQuestions.SelectMany(Q => Q.Validations).ToList();
             Worksheet sheet;
             switch (v.ExcelValidation)
             {
@@ -75,11 +74,6 @@ namespace LMSOffice
                             v.bCorrect = true;
                         break;
                     }
-                // The next steps also count when they were passed for an earlier question.
-                case LMSOExcelVal.UsingDataSlicerPivotTable_InsertSlicer:
-                    if (lValidations.Where(scope.gmt).Any(val => val.bCorrect))
-                        v.bCorrect = true;
-                    break;
                 case LMSOExcelVal.PivotTable_ChangeFunctionPivotField:
                     // The data field's name carries its function ("Sum of ...").
                     sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gnh);
@@ -93,10 +87,6 @@ namespace LMSOffice
                                 v.bCorrect = true;
                         }
                     }
-                    break;
-                case LMSOExcelVal.GroupPivotTableData_GroupingData:
-                    if (lValidations.Where(scope.gmu).Any(val => val.bCorrect))
-                        v.bCorrect = true;
                     break;
                 case LMSOExcelVal.PowerPivot_Activating:
                     foreach (Microsoft.Office.Core.COMAddIn item in excel.COMAddIns)
@@ -130,27 +120,6 @@ namespace LMSOffice
                         v.Parameters["Condition"].Split('|').ToList().ForEach(check.CheckCondition);
                         break;
                     }
-                case LMSOExcelVal.ShowingHistoryChanges_Showing:
-                    if (lValidations.Where(scope.gmw).Any(val => val.bCorrect))
-                        v.bCorrect = true;
-                    break;
-                // The next steps also count when they were passed for any other question.
-                case LMSOExcelVal.UsingComments_ShowHideComment:
-                    if (lValidations.Where(scope.gmx).Count() > 0 && lValidations.Where(scope.gmy).First().bCorrect)
-                        v.bCorrect = true;
-                    break;
-                case LMSOExcelVal.UsingComments_ShowAllComments:
-                    if (lValidations.Where(scope.gmz).Any(val => val.bCorrect))
-                        v.bCorrect = true;
-                    break;
-                case LMSOExcelVal.ChangeRegionalConfiguration:
-                    if (lValidations.Where(scope.gna).Any(val => val.bCorrect))
-                        v.bCorrect = true;
-                    break;
-                case LMSOExcelVal.UsingAccessibilityChecker_OpenCloseCommandBar:
-                    if (lValidations.Where(scope.gnb).Any(val => val.bCorrect))
-                        v.bCorrect = true;
-                    break;
                 case LMSOExcelVal.CreatingArrangingWorksheetWindows_OpenNewWindow:
                     {
                         // Each listed window must be open with a caption.

@@ -309,6 +309,11 @@ namespace LMSOffice
         public Boolean InspectClipboard { get; set; }
 
         /// <summary>
+        /// When this exercise began: the work files written since then travel in the progress zip.
+        /// </summary>
+        public DateTime dUTCExerciseStart { get; set; } = DateTime.UtcNow;
+
+        /// <summary>
         /// Starts or stops the periodic validation pass. The default interval is 500 ms.
         /// </summary>
         public void LMSO_ChangeValidationsTimer(LMSOEnumTimerActions TimerAction, int iMilliseconds = 500)

@@ -37,6 +37,12 @@ namespace LMSOffice
             : base(_Course, _sOfficeVersion, _sInstalledOfficeVersion, _ActionProtocol, ExamQuestions, app, language, Paths, Templates, validationEvenHandler, _AuxObj, _AuxTemplates, _AuxResources)
         {
             sVersion = _sInstalledOfficeVersion;
+            // The learner's default profile, where Outlook and SelreVia keep it; the exam profile is not the learner's.
+            string sProfile = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\Microsoft\Office\" + sVersion + @"\Outlook", "DefaultProfile", null);
+            if (sProfile != sBratarexProfileNameST)
+            {
+                sDefaultProfileName = sProfile;
+            }
         }
 
         /// <summary>
@@ -101,6 +107,7 @@ namespace LMSOffice
             try
             {
                 base.LMSO_Validate(Question, v);
+                v.bReviewing = true;
 
                 LMSOOutlook_Validate1(Question, v);
                 LMSOOutlook_Validate3(Question, v);

@@ -48,8 +48,8 @@ namespace LMSOffice
                         if (word != null && wordDoc != null)
                         {
                             float size = word.ActiveDocument.PageSetup.PageWidth;
-                            if (size.ToString() == v.Parameters["PageWidth"] || size.ToString() == v.Parameters["PageHeight  "])
-                                v.bCorrect = v.bCorrect;
+                            if (size.ToString() == v.Parameters["PageWidth"] || size.ToString() == v.Parameters["PageHeight"])
+                                v.bCorrect = true;
                         }
                         break;
 

@@ -86,12 +86,35 @@ namespace LMSOffice
 
         #endregion Validations
 
+        /// <summary>
+        /// As Excel and PowerPoint list theirs: each document in Word's order, saved first when its
+        /// file exists; a hidden document with no file gets one in the projects folder.
+        /// </summary>
+        public override void GetOpenFiles(List<ExerciseStatus.FileStatus> files)
+        {
+            for (int i = 1; i <= word.Documents.Count; i++)
+            {
+                Document doc = word.Documents[i];
+                bool isPdf = Path.GetExtension(doc.FullName).ToLower() == ".pdf";
+                bool uiVisible = doc.ActiveWindow.Visible;
+                bool fileExist = File.Exists(doc.FullName);
+
+                if (fileExist && !isPdf)
+                    doc.Save();
+
+                if (!uiVisible && !File.Exists(doc.FullName))
+                    doc.SaveAs2(Path.Combine(sMyProjectsFilesPath, Guid.NewGuid().ToString("N")));
+
+                ExerciseStatus.FileStatus.AddFileInfo(this, files, i, doc.FullName, ExerciseStatus.FileStatus.CheckDirectoryBase(this, doc.FullName),
+                                                      true, doc.Saved, uiVisible, fileExist);
+            }
+        }
+
         #region Initial actions
 
         /// <summary>
         /// Asks for macro access when the exam needs it (false: the application is restarting),
-        /// writes the macros that the validations name (MacroName, with MacroParameter and
-        /// UserMacroName) into the template, then opens the templates marked to open.
+        /// then opens the templates marked to open.
         /// </summary>
         public override bool LMSO_PerformInitialActions(List<LMSOTemplates> Templates, bool openFiles)
         {
@@ -100,16 +123,6 @@ namespace LMSOffice
                 base.LMSO_PerformInitialActions(Templates, openFiles);
                 if (!CheckInitialConfiguration())
                     return false;
-
-                List<LMSOValidation> lValidations = LMSO_ExamQuestions.SelectMany(Question => Question.Validations).ToList();
-                foreach (LMSOValidation Validation in lValidations.Where(Validation => Validation.Parameters.ContainsKey("MacroName")))
-                {
-                    string sMacroName = Validation.Parameters["MacroName"];
-                    CreateOrDeleteMacros(sMacroName,
-                        Validation.Parameters.ContainsKey("MacroParameter") ? Validation.Parameters["MacroParameter"] : "",
-                        true,
-                        Validation.Parameters.ContainsKey("UserMacroName") ? Validation.Parameters["UserMacroName"] : sMacroName);
-                }
 
                 if (openFiles)
                 {

@@ -144,6 +144,8 @@ namespace Microsoft.Office.Interop.Word
 
         public void Close(object SaveChanges = null, object OriginalFormat = null, object RouteDocument = null) { }
         public void Close(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument) { }
+        public void Save() => Saved = true;
+        public void SaveAs2(object FileName = null) { FullName = (string)FileName; Name = System.IO.Path.GetFileName(FullName); Saved = true; }
         public Range Range(object Start = null, object End = null) => Content;
         public Range Range(ref object Start, ref object End) => Content;
     }

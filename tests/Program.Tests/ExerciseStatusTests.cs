@@ -34,6 +34,10 @@ namespace Program.Tests
         [Fact]
         public void Partial_progress_zip_carries_the_status_and_the_files_changed_since_the_start()
         {
+            // An earlier exam's file in the workspace; this exercise began a minute ago.
+            string sEarlier = WriteFile(Path.Combine("MyProjects", "earlier.docx"), "earlier exam");
+            File.SetLastWriteTimeUtc(sEarlier, DateTime.UtcNow.AddDays(-1));
+            DateTime dExerciseStart = DateTime.UtcNow.AddMinutes(-1);
             // As WinExercises copies the templates: their initial status is taken on copying.
             string sUnchanged = WriteFile(Path.Combine("Templates", "a.docx"), "template a");
             string sChanged = WriteFile(Path.Combine("Templates", "c.docx"), "template c");
@@ -44,20 +48,21 @@ namespace Program.Tests
             };
             File.WriteAllText(sChanged, "student's work");
             string sNew = WriteFile(Path.Combine("MyProjects", "b.docx"), "new file");
-            var files = new[] { sUnchanged, sChanged, sNew }.Select(x => new FileStatus { sFilePath = x, Directory = DirectoryBase.Templates }).ToList();
+            var files = new[] { sUnchanged, sChanged, sNew, sEarlier }.Select(x => new FileStatus { sFilePath = x, Directory = DirectoryBase.Templates }).ToList();
 
             FileStatus.SetMD5(files);
-            DirectoryInfo oTmp = FileStatus.CopyFilesToTempDirectory(sWorkingDirectory, initial, files);
+            DirectoryInfo oTmp = FileStatus.CopyFilesToTempDirectory(sWorkingDirectory, initial, files, dExerciseStart);
             string sUnpacked = null;
             try
             {
                 sUnpacked = FileStatus.DecompressFile(FileStatus.CreatePartialProgressFilesZip(oTmp, "encrypted status"));
 
-                Assert.Equal(new[] { false, true, true }, files.Select(x => x.Include));
+                Assert.Equal(new[] { false, true, true, false }, files.Select(x => x.Include));
                 Assert.Equal("encrypted status", File.ReadAllText(Path.Combine(sUnpacked, "info.json")));
                 Assert.Equal("student's work", File.ReadAllText(Path.Combine(sUnpacked, "Templates", "c.docx")));
                 Assert.Equal("new file", File.ReadAllText(Path.Combine(sUnpacked, "MyProjects", "b.docx")));
                 Assert.False(File.Exists(Path.Combine(sUnpacked, "Templates", "a.docx")));
+                Assert.False(File.Exists(Path.Combine(sUnpacked, "MyProjects", "earlier.docx")));
             }
             finally
             {
@@ -82,7 +87,7 @@ namespace Program.Tests
             try
             {
                 FileStatus.SetMD5(files);
-                oTmp = FileStatus.CopyFilesToTempDirectory(sWorkingDirectory, new List<FileStatus>(), files);
+                oTmp = FileStatus.CopyFilesToTempDirectory(sWorkingDirectory, new List<FileStatus>(), files, DateTime.MinValue);
 
                 Assert.All(files, x => Assert.False(x.Include));
                 Assert.Null(files[1].MD5);

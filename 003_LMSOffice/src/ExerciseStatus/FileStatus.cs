@@ -133,10 +133,11 @@ namespace LMSOffice.ExerciseStatus
         /// Copies into a new temporary folder, under their path inside the working directory, the
         /// files that have to travel: those of the working directory that exist and are not as
         /// they were copied when the exercise started (a file with the MD5 of its initial copy is
-        /// copied again from the templates and resources when the exercise starts). Include tells
-        /// which. Call SetMD5 first.
+        /// copied again from the templates and resources when the exercise starts); a file with no
+        /// initial copy travels when it was written since the exercise began, so that earlier
+        /// exams' files stay out. Include tells which. Call SetMD5 first.
         /// </summary>
-        public static DirectoryInfo CopyFilesToTempDirectory(string sWorkingDirectory, List<FileStatus> InitialFiles, List<FileStatus> Files)
+        public static DirectoryInfo CopyFilesToTempDirectory(string sWorkingDirectory, List<FileStatus> InitialFiles, List<FileStatus> Files, DateTime dUTCExerciseStart)
         {
             DirectoryInfo oTmpDirectory = System.IO.Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Files"));
 
@@ -145,7 +146,8 @@ namespace LMSOffice.ExerciseStatus
                 string sRelativePath = GetRelativePath(sWorkingDirectory, oFile.sFilePath);
                 FileStatus oInitialFile = InitialFiles.FirstOrDefault(x => String.Equals(x.sFilePath, oFile.sFilePath, StringComparison.OrdinalIgnoreCase));
 
-                oFile.Include = sRelativePath != null && File.Exists(oFile.sFilePath) && (oInitialFile == null || oInitialFile.MD5 != oFile.MD5);
+                oFile.Include = sRelativePath != null && File.Exists(oFile.sFilePath) &&
+                                (oInitialFile == null ? File.GetLastWriteTimeUtc(oFile.sFilePath) >= dUTCExerciseStart : oInitialFile.MD5 != oFile.MD5);
                 if (oFile.Include)
                 {
                     string sTarget = Path.Combine(oTmpDirectory.FullName, sRelativePath);
@@ -183,13 +185,15 @@ namespace LMSOffice.ExerciseStatus
 
         /// <summary>
         /// Copies the file from the unpacked zip to its place in this session's working directory,
-        /// over the copy that the exercise start made.
+        /// over the copy that the exercise start made. It counts as written in this session, so
+        /// that it travels again in the next progress zip.
         /// </summary>
         public void RestoreFile(LMSOOfficeApp OfficeApp, string sTmpDirectory)
         {
             string sTarget = GetRealPath(OfficeApp);
             System.IO.Directory.CreateDirectory(Path.GetDirectoryName(sTarget));
             File.Copy(Path.Combine(sTmpDirectory, FileName), sTarget, true);
+            File.SetLastWriteTimeUtc(sTarget, DateTime.UtcNow);
         }
 
         /// <summary>

@@ -10,9 +10,8 @@ using LMSOHelpers;
 namespace LMSOffice
 {
     /// <summary>
-    /// Polls the keyboard on a timer and keeps every key combination that is pressed with Ctrl or
-    /// Alt, or that holds a function key, while a window has the focus. The validations ask for a
-    /// combination with CheckHotKey.
+    /// Polls the keyboard on a timer and keeps every key combination that is pressed while a window
+    /// has the focus, a plain key too. The validations ask for a combination with CheckHotKey.
     /// </summary>
     public class LMSOInspectHotKeys
     {
@@ -25,8 +24,6 @@ namespace LMSOffice
         private const int VK_MENU = 0x12;
         private const int VK_LWIN = 0x5B;
         private const int VK_RWIN = 0x5C;
-        private const int VK_F1 = 0x70;
-        private const int VK_F24 = 0x87;
         private const int VK_LSHIFT = 0xA0;
         private const int VK_RMENU = 0xA5;
         private const int VK_LAST = 0xFE;
@@ -118,10 +115,9 @@ namespace LMSOffice
                 {
                     sLastCombination = sCombination;
 
-                    // Plain typing (no Ctrl or Alt, no function key) is not a hotkey. Keys pressed
-                    // while no window has the focus (the secure desktop) reach no application.
-                    bool bHotKey = sModifiers[0] == '1' || sModifiers[2] == '1' || PressedKeys.Any(iKey => iKey >= VK_F1 && iKey <= VK_F24);
-                    if (PressedKeys.Count > 0 && bHotKey && InspectWindows.GetActiveWindowTitle() != String.Empty)
+                    // Keys pressed while no window has the focus (the secure desktop) reach no
+                    // application.
+                    if (PressedKeys.Count > 0 && InspectWindows.GetActiveWindowTitle() != String.Empty)
                     {
                         LMSOHotKey hk = new LMSOHotKey { sModifiers = sModifiers, Keys = PressedKeys };
                         HotKeys.Add(hk);
