@@ -45,10 +45,11 @@ namespace LMSOfficeApp
 
                 string Command = "";
                 ExamData Data = null;
-                // OnMainWindowClose keeps the input dialog from ending the application when it
-                // closes; the mode is relaxed to OnLastWindowClose only after a start window has
-                // been shown.
-                Application.Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
+                // WPF makes the first window (the input dialog, WinCheckJService, WinSettings, the
+                // compatibility checker or WinWait) the main window: OnExplicitShutdown keeps it from
+                // ending the application when it closes. Every dead end calls Shutdown, and the mode
+                // is relaxed to OnLastWindowClose only after a start window has been shown.
+                Application.Current.ShutdownMode = ShutdownMode.OnExplicitShutdown;
                 //Load input parameters
                 string[] Arguments = Environment.GetCommandLineArgs();
                 if (Arguments.Length == 1)
@@ -182,6 +183,7 @@ namespace LMSOfficeApp
                 // Settings and compatibility are opened straight away; every other action first
                 // checks the working folder and the compatibility service.
                 SysGlobal.SelravelVersion = LMSOSysTools.GetSelravelVersion();
+                SysGlobal.LocaSetting = SysLocalSetting.Load();
                 switch (Data.action)
                 {
                     case ActionTypeProtocol.ShowSettings:
@@ -216,7 +218,6 @@ namespace LMSOfficeApp
                         ShowCompatibilityWindow(Data);
                         if (Data.action != ActionTypeProtocol.EbookLP)
                             SysTools.WinWaitShow(Data, Selravel.WaitLoading);
-                        SysGlobal.LocaSetting = SysLocalSetting.Load();
                         // Course pages are closed before the exam window appears, because sending
                         // Ctrl+W needs the browser window in the foreground.
                         CloseBrowserWindow();

@@ -34,7 +34,7 @@ namespace LMSOfficeApp
 
         /// <summary>
         /// While bHide is true, closing only hides the window so it can be shown again; isClosing
-        /// stops the Deactivated handler from calling Close again.
+        /// stops the Deactivated handler from calling Close again while it hides.
         /// </summary>
         private void Window_Closing(object sender, CancelEventArgs e)
         {
@@ -45,6 +45,8 @@ namespace LMSOfficeApp
                 {
                     e.Cancel = true;
                     this.Hide();
+                    // The hidden window is shown again for the next image.
+                    this.isClosing = false;
                 }
             }
             catch (Exception ex)

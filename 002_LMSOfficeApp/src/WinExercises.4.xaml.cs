@@ -706,7 +706,8 @@ namespace LMSOfficeApp
 					TreeViewItem tviSender = (TreeViewItem)sender;
 					// Check if the resource is selected
 					// Prevent open the resource by a double click to parent node in the list
-					if (tviSender.IsSelected == false && tviSender.Items.Count > 0)
+					// A category node has no file (no Tag)
+					if (tviSender.Tag == null || (tviSender.IsSelected == false && tviSender.Items.Count > 0))
 						return;
 					
 					// if file exists

@@ -21,7 +21,6 @@ namespace LMSOEnums
     Continue,
     Donation,
     DownloadResourceAndOpenApplication,
-    EbookLP,
     ExamAssessment,
     ExamCreative,
     ExamPractice,
@@ -30,7 +29,6 @@ namespace LMSOEnums
     Play,
     Review,
     ReviewQuestion,
-    SendResultsAndAssessExercise,
     SendResultsAndCloseOfficeApplication,
     ShowCompatibility,
     ShowSettings,
@@ -39,6 +37,10 @@ namespace LMSOEnums
     Create,
     Test,
     END,
+    // The creative exercise's one flow, read under these names where the app shows the drop
+    // panel (App) and where it grades the dropped file (WinExercises).
+    EbookLP = Assess,
+    SendResultsAndAssessExercise = Assess,
   }
 
   /// <summary>

@@ -482,7 +482,11 @@ namespace LMSOfficeApp.Code
         public static void CloseOfficeApp(bool bThrowExceptionIfError)
         {
             if (SysGlobal.OficeApp != null && !SysGlobal.OficeApp.bApplicationClosed)
+            {
+                // The before-close handlers of the application classes cancel a close unless this flag is up.
+                SysGlobal.OficeApp.bCloseAllDocuments = true;
                 SysGlobal.OficeApp.LMSO_Close(bThrowExceptionIfError);
+            }
         }
         #endregion
 
@@ -620,16 +624,13 @@ namespace LMSOfficeApp.Code
         }
 
         /// <summary>
-        /// The installed starter and resource files of an Office version, under the data folder
-        /// that the installer names in HKLM\Software\Selravel (Path), by default the app's own
+        /// The installed starter and resource files of an Office version, under the app's own
         /// folder, where the local service also stores the files it fetches:
         /// Office16\StarterFiles\English\WordCore and Office16\ResourceFiles\English\WordCore.
         /// </summary>
         public static void GetAppDataDirectoriesPath(ref string sResourceFilesPath, ref string sTemplatesFilesPath, OfficeVersionsApplication Version, LMSOEnumLanguages Language, string sOfficeVersion)
         {
-            string sDataPath = GetValueFromRegistry(Registry.LocalMachine.OpenSubKey(@"Software\Selravel"), "Path");
-            if (string.IsNullOrWhiteSpace(sDataPath))
-                sDataPath = AppDomain.CurrentDomain.BaseDirectory;
+            string sDataPath = AppDomain.CurrentDomain.BaseDirectory;
             string sOfficeFolder = "Office" + sOfficeVersion.Replace(".0", "");
             string sAppFolder = LMSOffice.LMSOSysTools.GetStarterFilesFolderAppPath(Version, Language);
             sTemplatesFilesPath = Path.Combine(sDataPath, sOfficeFolder, "StarterFiles", sAppFolder);
@@ -653,7 +654,7 @@ namespace LMSOfficeApp.Code
                 return false;
             try
             {
-                using (file.Open(FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                using (file.Open(FileMode.Open, FileAccess.Read, FileShare.None))
                 {
                 }
             }
