@@ -311,7 +311,7 @@ namespace LMSOffice
         /// <summary>
         /// When this exercise began: the work files written since then travel in the progress zip.
         /// </summary>
-        public DateTime dUTCExerciseStart { get; set; } = DateTime.UtcNow;
+        public DateTime dUTCExerciseStart { get; } = DateTime.UtcNow;
 
         /// <summary>
         /// Starts or stops the periodic validation pass. The default interval is 500 ms.
