@@ -189,26 +189,32 @@ namespace SelreVia
             // The session is attached to the MAPI object Outlook is already logged on to, so the
             // items go into the same store without a second logon.
             JSession.MAPIOBJECT = oMAPINameSpace.MAPIOBJECT;
-            foreach (string sMessage in arrMessages)
+            try
             {
-                // Paths that do not exist are skipped silently, so the call still succeeds when
-                // none of the files are present.
-                if (File.Exists(sMessage))
+                foreach (string sMessage in arrMessages)
                 {
-                    dynamic JReceived = JSession.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Items.Add(6);
-                    //*************
-                    JReceived.Import(sMessage, 3);
-                    JReceived.Save(); //Guardar items nuevos
+                    // Paths that do not exist are skipped silently, so the call still succeeds when
+                    // none of the files are present.
+                    if (File.Exists(sMessage))
+                    {
+                        dynamic JReceived = JSession.GetDefaultFolder(OlDefaultFolders.olFolderInbox).Items.Add(6);
+                        //*************
+                        JReceived.Import(sMessage, 3);
+                        JReceived.Save(); //Guardar items nuevos
+                    }
                 }
             }
-            // Log off and quit before releasing the COM objects, so Outlook is not left running
-            // with the profile still open.
-            oMAPINameSpace.Logoff();
-            oOUTApplication.Quit();
-            if (oMAPINameSpace != null)
-                Marshal.ReleaseComObject(oMAPINameSpace);
-            if (oOUTApplication != null)
-                Marshal.ReleaseComObject(oOUTApplication);
+            finally
+            {
+                // Log off and quit before releasing the COM objects, so Outlook is not left running
+                // with the profile still open.
+                oMAPINameSpace.Logoff();
+                oOUTApplication.Quit();
+                if (oMAPINameSpace != null)
+                    Marshal.ReleaseComObject(oMAPINameSpace);
+                if (oOUTApplication != null)
+                    Marshal.ReleaseComObject(oOUTApplication);
+            }
             oOUTApplication = null;
             oMAPINameSpace = null;
         }
