@@ -18,7 +18,7 @@ namespace LMSOfficeApp.Code
             UInt32 cbSize,
             [MarshalAs(UnmanagedType.LPStr)] string pwzMimeProposed,
             UInt32 dwMimeFlags,
-            out UInt32 ppwzMimeOut,
+            out IntPtr ppwzMimeOut,
             UInt32 dwReserverd
         );
 
@@ -28,7 +28,7 @@ namespace LMSOfficeApp.Code
             // Only the first 256 bytes are sniffed; a shorter file leaves the rest of the buffer
             // zero.
             byte[] buffer = new byte[256];
-            using (FileStream fs = new FileStream(sFilename, FileMode.Open))
+            using (FileStream fs = new FileStream(sFilename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 if (fs.Length >= 256)
                     fs.Read(buffer, 0, 256);
@@ -37,10 +37,10 @@ namespace LMSOfficeApp.Code
             }
             try
             {
-                UInt32 mimetype;
+                IntPtr mimetype;
                 // The size passed is always 256, even when the file is shorter.
                 FindMimeFromData(0, null, buffer, 256, null, 0, out mimetype, 0);
-                System.IntPtr mimeTypePtr = new IntPtr(mimetype);
+                System.IntPtr mimeTypePtr = mimetype;
                 string mime = Marshal.PtrToStringUni(mimeTypePtr);
                 // The returned string is allocated by the callee and must be freed here.
                 Marshal.FreeCoTaskMem(mimeTypePtr);
