@@ -291,9 +291,15 @@ namespace LMSOfficeApp
                 // Buttons are disabled before the request so Update cannot be sent twice; a thrown
                 // error re-enables them.
                 Disable();
-                ChangeUpdateChannel();
-                // Polling starts even when ChangeUpdateChannel returns null or "NotAllowed",
-                // because only exceptions reach the catch.
+                string channelResult = ChangeUpdateChannel();
+                // When ChangeUpdateChannel returns null or "NotAllowed", the failure text is shown
+                // and polling does not start.
+                if (channelResult == null || channelResult == "NotAllowed")
+                {
+                    SetMessage(false);
+                    Enable();
+                    return;
+                }
                 Timer.Start();
             }
             catch (Exception ex)
