@@ -604,17 +604,22 @@ namespace LMSOfficeApp
                         string OfficeVersion = LMSOffice.LMSOSysTools.GetOfficeVersion((LMSOEnums.OfficeVersionsApplication)Data.idVersion);
                         string GreatestVersion = LMSOffice.LMSOSysTools.GetInstalledOfficeVersion();
                         // Validations are stopped while the question list is rebuilt, and
-                        // restarted afterwards. If an exception is thrown in between, they stay
-                        // stopped.
+                        // restarted afterwards, even if an exception is thrown in between.
                         SysGlobal.OficeApp.LMSO_ChangeValidationsTimer(LMSOEnumTimerActions.Stop, 500);
-                        WSQuestionsData wsQuestionsData = GetQuestionData(OfficeVersion, GreatestVersion, ref ProgressAux);
-                        // Must run before RefreshParametersString and LoadQuestions, which use the
-                        // new question list.
-                        SysGlobal.OficeApp.LMSO_ExamQuestions = LoadValidations(wsQuestionsData);
-                        SysGlobal.OficeApp.RefreshParametersString();
-                        LoadQuestions();
-                        SysGlobal.OficeApp.LMSO_ChangeValidationsTimer(LMSOEnumTimerActions.Start, 500);
-                        SysGlobal.OficeApp.InspectHotKeys.ChangeTimerStatus(LMSOEnumTimerActions.Start);
+                        try
+                        {
+                            WSQuestionsData wsQuestionsData = GetQuestionData(OfficeVersion, GreatestVersion, ref ProgressAux);
+                            // Must run before RefreshParametersString and LoadQuestions, which use the
+                            // new question list.
+                            SysGlobal.OficeApp.LMSO_ExamQuestions = LoadValidations(wsQuestionsData);
+                            SysGlobal.OficeApp.RefreshParametersString();
+                            LoadQuestions();
+                        }
+                        finally
+                        {
+                            SysGlobal.OficeApp.LMSO_ChangeValidationsTimer(LMSOEnumTimerActions.Start, 500);
+                            SysGlobal.OficeApp.InspectHotKeys.ChangeTimerStatus(LMSOEnumTimerActions.Start);
+                        }
                         SysTools.ShowMesg(MessageTypes.Info, Properties.Selravel.ExercisesInfoReloadedQuestions);
                     }
                 }
