@@ -455,6 +455,7 @@ namespace LMSOfficeApp
                     catch (Exception ex)
                     {
                         SysTools.ShowMesg(ex);
+                        return;
                     }
                 }
                 #endregion
