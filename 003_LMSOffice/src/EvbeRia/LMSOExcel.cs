@@ -158,13 +158,14 @@ namespace EvbeRia
                         {
                             if (x.Name == v.Parameters["FunctionField"])
                             {
-                                // ThisDocument is set only when the function fits Param1, but a
-                                // field with the right name always returns true.
+                                // ThisDocument is set and true is returned only when the function
+                                // fits Param1; otherwise the field gives false.
                                 if(v.DoesParam1_MatchOLEValue(x.Function))
                                 {
                                     ThisDocument =  x.Function.ToString();
+                                    return true;
                                 }
-                                return true;
+                                return false;
                             }
                         }
                         return false;
