@@ -4,7 +4,7 @@ using Microsoft.Office.Interop.Outlook;
 
 namespace EvbeRia
 {
-    public class LMSOOutlook: LMSOOfficeApp
+    public partial class LMSOOutlook: LMSOOfficeApp
     {
         private Action<dynamic> noteValidator(LMSOValidation v)
         {
