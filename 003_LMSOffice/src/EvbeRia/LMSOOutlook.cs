@@ -49,7 +49,7 @@ namespace EvbeRia
                     ((dynamic)item).FullName.ToString().Trim().ToLower().Trim(' ')
                         .IndexOf(v.Parameters["ContactName"].Trim().ToLower().Trim(new char[] { ' ' })) >= 0)
                 {
-                    v.Parameters.Add("Existe", "Si");
+                    v.Parameters["Existe"] = "Si";
                 }
             };
 
