@@ -717,8 +717,7 @@ namespace LMSOffice
                 ExcelCoreResetAllPB = "Reset All Page Breaks";
                 ExcelCoreEditDatSour = "Edit Data Source";
                 // The formula texts keep their leading "=" and use each language's function names,
-                // for example "=COUNTIF" in English and "=CONTAR.SI" in Spanish. English has one
-                // exception: ExcelCorePromSi is "=AVERAGE.SI".
+                // for example "=COUNTIF" in English and "=CONTAR.SI" in Spanish.
                 ExcelCoreConIf = "=COUNTIF";
                 ExcelCoreAverag = "=AVERAGE";
                 ExcelCoreIFSI = "=IF";
@@ -726,7 +725,7 @@ namespace LMSOffice
                 ExcelCoreTable = "Table";
                 ExcelCoreSheerHoja = "Sheet";
                 ExcelCoreConditionalF = "Conditional Formatting";
-                ExcelCorePromSi = "=AVERAGE.SI";
+                ExcelCorePromSi = "=AVERAGEIF";
                 ExcelCoreChartGrafic = "Chart";
                 ExcelCoreTheme = "Modify Theme";
                 ExcelCorePaste = "Paste";
@@ -1784,7 +1783,7 @@ namespace LMSOffice
 
                 EmptyFolders = "Vaciar la carpeta Elementos eliminados al salir de Outlook";
                 NewContact  = "Contacto";
-                Properties = "Propidades";
+                Properties = "Propiedades";
                 SingaturesAndStat = "Firmas y platilla";
                 Custom = "Personalizar";
                 ContactGroup = "Grupo de contactos";
@@ -1821,7 +1820,7 @@ namespace LMSOffice
                 Archive = "Propiedades";
                 RulesAlerts = "Reglas y alertas";
                 OutlookReplyAutomatic = "Automatic Replies";
-                SelectMember = "Selccionar miembros";
+                SelectMember = "Seleccionar miembros";
             }
         }
 
