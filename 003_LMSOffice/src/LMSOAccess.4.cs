@@ -44,9 +44,9 @@ namespace LMSOffice
                             {
                                 //Se calcula la posición de los controles
                                 double dPosition = double.Parse(medidaParametro) * recor;
-                                // The value compared is Top plus Width of the navigation control,
+                                // The value compared is Left plus Width of the navigation control,
                                 // in twips.
-                                int dDimension = (navigation.Top + navigation.Width);
+                                int dDimension = (navigation.Left + navigation.Width);
                                 double dRedondea = Math.Round(dPosition);
                                 // Both sides are rounded to whole numbers before the exact
                                 // comparison, so fractional scale results such as 567 × 1.3 =
@@ -297,7 +297,7 @@ namespace LMSOffice
             if (sParts.Count() > 1)
             {
                 // Any entry found anywhere in the text after WHERE is enough to pass.
-                string[] sOperators = new string[] { "<", "<=", "<>", ">", ">=", "", "=", "LIKE" };
+                string[] sOperators = new string[] { "<", "<=", "<>", ">", ">=", "=", "LIKE" };
                 if (sOperators.Any(s => sParts[1].Contains(s)))
                 {
                     v.bCorrect = true;

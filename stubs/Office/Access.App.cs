@@ -112,7 +112,7 @@ namespace Microsoft.Office.Interop.Access
     public partial class NavigationControl : Control
     {
         /// <summary>In twips.</summary>
-        public int Top { get; set; }
+        public int Left { get; set; }
         public int Width { get; set; }
     }
 
