@@ -106,12 +106,12 @@ namespace LMSOffice
                             foreach (CommandBarButton commandBarButton in commandBar.Controls)
                             {
                                 // recorrer botones navegación
-                                for (int i = 1; i <= 5; i++)
+                                foreach (object control in form.Controls)
                                 {
-                                    // Indexes 1 to 5 are read on every command bar button, so the
-                                    // same five captions are rechecked once per button.
-                                    NBoton = form.NavigationButtons[i];
-                                    if (((string)NBoton.Properties["Caption"].Value).Contains(AC.Parameters["Caption"]))
+                                    // Every navigation button of the form is read on every command bar
+                                    // button, so the same captions are rechecked once per button.
+                                    NBoton = control as NavigationButton;
+                                    if (NBoton != null && ((string)NBoton.Properties["Caption"].Value).Contains(AC.Parameters["Caption"]))
                                     {
                                         AC.bCorrect = true;
                                     }
