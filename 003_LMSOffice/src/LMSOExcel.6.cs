@@ -62,11 +62,11 @@ namespace LMSOffice
             {
                 // Spaces are stripped from both sides first, so "SUM( A1 )" matches "SUM(A1)". The
                 // formula test ignores case and matches anywhere, while the value test must equal
-                // the text exactly and is case-sensitive. A null range returns false, but an empty
-                // cell's Value2 is null and would throw here.
+                // the text exactly and is case-sensitive. A null range returns false, and an empty
+                // cell's null Value2 fails only the value test.
                 return range != null
                     && (range.FormulaLocal.ToString().Replace(" ", "").IndexOf(s.Replace(" ", ""), StringComparison.OrdinalIgnoreCase) >= 0
-                        || range.Value2.ToString().Replace(" ", "").Equals(s.Replace(" ", "")));
+                        || ((object)range.Value2 != null && range.Value2.ToString().Replace(" ", "").Equals(s.Replace(" ", ""))));
             }
         }
 
