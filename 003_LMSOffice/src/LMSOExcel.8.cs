@@ -145,7 +145,7 @@ namespace LMSOffice
         public bool ValidarGraficaFuturaPivotChart(String SheetName)
         {
           
-            dynamic c = excel.ActiveSheet.Shapes.Item(1);
+            dynamic c = excel.Sheets[SheetName].Shapes.Item(1);
             dynamic status =  c.PivotChart.Parent.Parent.PivotTables().Item(1).RowFields(1).CurrentPage;
 
             return status != System.Type.Missing;
