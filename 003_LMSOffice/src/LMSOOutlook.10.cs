@@ -44,11 +44,11 @@ namespace LMSOffice
                 contactsMapiFolder.Items.Cast<dynamic>().ToList().ForEach(item =>
                 {
                     // Group match is a case-insensitive substring test, so a group name that is
-                    // part of a longer name also matches; items without FullName are skipped.
-                    if (item.FullName != null && item.FullName.ToString().Trim().ToLower().Trim(' ').IndexOf(v.Parameters["ContactsGroupName"].Trim().ToLower().Trim(' ')) >= 0)
+                    // part of a longer name also matches; items that are not distribution lists
+                    // or have no DLName are skipped.
+                    if (item is MSOutlook.DistListItem && item.DLName != null && item.DLName.ToString().Trim().ToLower().Trim(' ').IndexOf(v.Parameters["ContactsGroupName"].Trim().ToLower().Trim(' ')) >= 0)
                     {
-                        // The cast throws for a matching item that is not a distribution list, and
-                        // the outer catch then ends the whole scan.
+                        // Only distribution lists reach this point, so the cast succeeds.
                         MSOutlook.DistListItem contactList = (MSOutlook.DistListItem)item;
 
                         // Outlook member indexes are 1-based, so the loop runs 1 through
