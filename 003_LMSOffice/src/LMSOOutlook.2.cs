@@ -1054,9 +1054,9 @@ namespace LMSOffice
                             {
                                 System.DateTime[] cvDispArray = cv.DisplayedDates as System.DateTime[];
 
-                                // Passes when exactly one date is shown and that date is not
+                                // Passes when exactly one date is shown and that date is
                                 // today.
-                                v.bCorrect = cvDispArray.Length == 1 && cvDispArray[0] != DateTime.Today;
+                                v.bCorrect = cvDispArray.Length == 1 && cvDispArray[0].Date == DateTime.Today;
                             }
                         }
 
