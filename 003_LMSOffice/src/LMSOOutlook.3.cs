@@ -20,7 +20,6 @@ namespace LMSOffice
         /// </summary>
         private void LMSOOutlook_Validate3(LMSOQuestions Question, LMSOValidation v)
         {
-            var expHandler = InspectWindows.FindWindowByClassName(InspectWindows.sClassNameOutlookWindow, outExplorer.Caption);
             var val = v.OutlookValidation;
 
             try
@@ -40,6 +39,7 @@ namespace LMSOffice
 
                         if (outExplorer != null)
                         {
+                            var expHandler = InspectWindows.FindWindowByClassName(InspectWindows.sClassNameOutlookWindow, outExplorer.Caption);
                             string sResult = "";
 
                             AutomationElementCollection elements = null;
@@ -120,6 +120,7 @@ namespace LMSOffice
                     case LMSOOutlookVal.GetCheckCalendarType:
                         if (outExplorer != null)
                         {
+                            var expHandler = InspectWindows.FindWindowByClassName(InspectWindows.sClassNameOutlookWindow, outExplorer.Caption);
                             string sResult = "";
 
                             AutomationElementCollection elements = null;
