@@ -153,7 +153,7 @@ namespace LMSOffice
                                 {
                                     if ((inspector.CurrentItem as MailItem).Subject == v.Parameters["Subject"])
                                         LMSOSysTools.AddParameter(v.Parameters, "true2", "");
-                                    if (v.Parameters.ContainsKey("true2") && wordText.Contains("destination is never a place,") || wordText.Contains("Nuestro destino nunca es un lugar"))
+                                    if (v.Parameters.ContainsKey("true2") && (wordText.Contains("destination is never a place,") || wordText.Contains("Nuestro destino nunca es un lugar")))
                                         v.bCorrect = true;
                                 }
                             }                                
@@ -182,7 +182,7 @@ namespace LMSOffice
                                 Folders root2 = root[3].Folders;
                                 if (root2.Count >= 1)
                                 {
-                                    if (root2[1].Name.IndexOf("Elementos Admin", StringComparison.OrdinalIgnoreCase) >= -1)
+                                    if (root2[1].Name.IndexOf("Elementos Admin", StringComparison.OrdinalIgnoreCase) > -1)
                                         v.bCorrect = true;
                                 }
                             }
@@ -260,7 +260,7 @@ namespace LMSOffice
                             // not a MailItem, the cast throws and the general handler below
                             // reports it.
                             MailItem selOutMessage = (MailItem)outExplorer.Selection[1];
-                            if (v.Parameters.ContainsKey("true2") && (selOutMessage.FlagRequest).IsEqualTo("Follow up") || (selOutMessage.FlagRequest).IsEqualTo("Seguimiento") && selOutMessage.Categories != null)
+                            if (v.Parameters.ContainsKey("true2") && ((selOutMessage.FlagRequest).IsEqualTo("Follow up") || (selOutMessage.FlagRequest).IsEqualTo("Seguimiento")) && selOutMessage.Categories != null)
                                 v.bCorrect = true;
                             // These markers are set after the check above, so "true2" only takes
                             // effect on a later call. Once stored in v.Parameters they persist
