@@ -380,11 +380,9 @@ namespace LMSOffice
                                         statustask = (inspector.CurrentItem as TaskItem).Status;
                                         if (statustask.ToString() == v.Parameters["StatusTask"])
                                         {
-                                            // Dictionary.Add throws on a duplicate key. If the
-                                            // marker already exists from an earlier call, or two
-                                            // matching tasks are open, the second Add throws and
-                                            // the outer catch logs an error.
-                                            v.Parameters.Add("ExistCal", "");
+                                            // An earlier call or a second matching task only
+                                            // sets the marker again.
+                                            LMSOSysTools.AddParameter(v.Parameters, "ExistCal", "");
                                         }
                                     }
                                 } // End checkin Inspector windows
