@@ -100,12 +100,12 @@ namespace LMSOffice
                                     }
                                     try
                                     {
-                                        // The Contains result here always replaces the exact-match
-                                        // result from line 78, so a mobile number that merely
+                                        // The Contains result here is combined with the exact-match
+                                        // result above, so a mobile number that merely
                                         // includes the expected text also passes; whitespace is
                                         // not stripped in this pass, so "(555) 123" still matches
                                         // "555 123".
-                                        v.bCorrect = item.MobileTelephoneNumber != null && item.MobileTelephoneNumber.ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().Contains(v.Parameters["NewFieldValue"].ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper());
+                                        v.bCorrect = v.bCorrect || (item.MobileTelephoneNumber != null && item.MobileTelephoneNumber.ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().Contains(v.Parameters["NewFieldValue"].ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper()));
                                     }
                                     catch (Exception ex)
                                     {
@@ -129,7 +129,7 @@ namespace LMSOffice
                                         // upper-cased here, so brackets or dashes in it must
                                         // appear literally in the business number for this pass to
                                         // succeed.
-                                        v.bCorrect = item.BusinessTelephoneNumber != null && item.BusinessTelephoneNumber.ToString().Trim(' ').Trim().ToUpper().Contains(v.Parameters["NewFieldValue"].ToUpper());
+                                        v.bCorrect = v.bCorrect || (item.BusinessTelephoneNumber != null && item.BusinessTelephoneNumber.ToString().Trim(' ').Trim().ToUpper().Equals(v.Parameters["NewFieldValue"].ToUpper()));
                                     }
                                     catch (Exception ex)
                                     {
