@@ -43,7 +43,8 @@ namespace LMSOffice
             {
                 // Outlook collections are 1-based. The pre-increment in the loop condition makes i
                 // run from 1 to Count, and the null check skips contacts that have no FullName.
-                if (oContactList[i].FullName != null // ojo - esto oculta los contactos sin apellido y que por tanto no pueden cumplir sContact
+                if (oContactList[i] is Microsoft.Office.Interop.Outlook.ContactItem
+                    && oContactList[i].FullName != null // ojo - esto oculta los contactos sin apellido y que por tanto no pueden cumplir sContact
                     && oContactList[i].FullName.ToString().Trim().ToLower().Equals(sContact.Trim().ToLower()))
                 {
                     return oContactList[i];
@@ -124,9 +125,11 @@ namespace LMSOffice
             // before the contact item is read below.
             ThisAddIn.m_uiFrontThreadCtx.Send(this.triggerClickOnFirstContactItem, null);
 
-            // Index 1 is the first item of the Items collection, which is not necessarily the row
+            // The first contact item of the Items collection is taken, which is not necessarily the row
             // that the UI Automation click targeted.
-            this.m_oCurrentAssistantOutlookContactItem = oContactList[1];
+            this.m_oCurrentAssistantOutlookContactItem = null;
+            for (int i = 1; i <= oContactList.Count && this.m_oCurrentAssistantOutlookContactItem == null; i++)
+                this.m_oCurrentAssistantOutlookContactItem = oContactList[i] as ContactItem;
             this.m_oActiveExplorer.ClearSelection();
 
             return this.m_oCurrentAssistantOutlookContactItem;
@@ -147,12 +150,13 @@ namespace LMSOffice
                 AutomationElement oOutlookContactFolderTable = oOutlookMainWindow.FindFirst(
                     TreeScope.Descendants, new PropertyCondition(
                     AutomationElement.NameProperty, sOutlookContactFolderName));
-                // oOutlookContactFolderTable may be null here. The resulting
-                // NullReferenceException is not caught by the ElementNotAvailableException
-                // handler.
+                // oOutlookContactFolderTable may be null here, in which case there is no
+                // row to click and the method returns.
+                if (oOutlookContactFolderTable == null) return;
                 AutomationElement oRow = oOutlookContactFolderTable.FindFirst(TreeScope.Children,
                     new PropertyCondition(
                     AutomationElement.ClassNameProperty, "Row"));
+                if (oRow == null) return;
                 System.Windows.Point p = oRow.GetClickablePoint();
                 xDebug.debug(DebugLevel.MINIMUM, "Pattern acquired");
             }
