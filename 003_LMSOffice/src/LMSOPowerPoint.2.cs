@@ -230,9 +230,9 @@ namespace LMSOffice
                                 }
                             }
 
-                            // The result is inverted. The check passes only when no shape in the
-                            // presentation contains SlideText.
-                            if (!bExists)
+                            // The check passes when at least one shape in the presentation
+                            // contains SlideText.
+                            if (bExists)
                             {
                                 v.bCorrect = true;
                             }
@@ -635,10 +635,10 @@ namespace LMSOffice
                             {
                                 if (Shape.HasChart == MsoTriState.msoTrue)//Valida que el shape contenga una gráfica
                                 {
-                                    // Sheets[0] and the count member are resolved late through the
+                                    // Sheets[1] and the count member are resolved late through the
                                     // chart's workbook. The cell count is compared as text with
                                     // TotalCells. bCorrect is not reset for later charts.
-                                    if (Shape.Chart.ChartData.Workbook.Sheets[0].Worksheet.Cells.ListObject.Range.count.ToString() == v.Parameters["TotalCells"])
+                                    if (Shape.Chart.ChartData.Workbook.Sheets[1].Worksheet.Cells.ListObject.Range.count.ToString() == v.Parameters["TotalCells"])
                                     {
                                         v.bCorrect = true;
                                     }
