@@ -64,10 +64,10 @@ namespace LMSOffice
                                     // The alignment and bullet visibility are read over the
                                     // paragraph range from LineFirst to LineLast, inclusive. Both
                                     // must equal their parameters by enum name.
-                                    PowerOffice.PpParagraphAlignment m = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes[s].TextFrame.TextRange.Paragraphs(int.Parse(v.Parameters["LineFirst"]), int.Parse(v.Parameters["LineLast"])).ParagraphFormat.Alignment;
+                                    PowerOffice.PpParagraphAlignment m = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes[s].TextFrame.TextRange.Paragraphs(int.Parse(v.Parameters["LineFirst"]), int.Parse(v.Parameters["LineLast"]) - int.Parse(v.Parameters["LineFirst"]) + 1).ParagraphFormat.Alignment;
                                     if (m.ToString() == v.Parameters["Align"])
                                     {
-                                        PowerCore.MsoTriState mB = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes[s].TextFrame.TextRange.Paragraphs(int.Parse(v.Parameters["LineFirst"]), int.Parse(v.Parameters["LineLast"])).ParagraphFormat.Bullet.Visible;
+                                        PowerCore.MsoTriState mB = pptPresentation.Slides[int.Parse(v.Parameters["Slide"])].Shapes[s].TextFrame.TextRange.Paragraphs(int.Parse(v.Parameters["LineFirst"]), int.Parse(v.Parameters["LineLast"]) - int.Parse(v.Parameters["LineFirst"]) + 1).ParagraphFormat.Bullet.Visible;
                                         if (mB.ToString() == v.Parameters["Bullet"])
                                             v.bCorrect = true;
                                     }
@@ -122,9 +122,9 @@ namespace LMSOffice
                                 // Shape positions on the slide master are rounded to 2 places and
                                 // compared as strings with the converted parameter. Both sides
                                 // must format the same way under the current culture.
-                                if (Math.Round(oShape.Left, 2).ToString() == ConvertUnists(float.Parse(v.Parameters["Left"]), 2))
+                                if (Math.Round(double.Parse(v.Parameters["Left"]), 2).ToString() == ConvertUnists(oShape.Left, 2))
                                 {
-                                    if (Math.Round(oShape.Top, 2).ToString() == ConvertUnists(float.Parse(v.Parameters["Top"]), 2))
+                                    if (Math.Round(double.Parse(v.Parameters["Top"]), 2).ToString() == ConvertUnists(oShape.Top, 2))
                                     {
                                         v.bCorrect = true;
                                         break;
@@ -235,7 +235,7 @@ namespace LMSOffice
                                 {
                                     // This is a two-call check. The first table shape found
                                     // records its Left under "LeftFlag". A later call passes when
-                                    // a table's Left differs from that stored value, which means
+                                    // that table's Left differs from the stored value, which means
                                     // the table has moved. The value is stored with ToString and
                                     // read back with float.Parse, so both run under the same
                                     // culture.
@@ -250,8 +250,9 @@ namespace LMSOffice
                                     else if (float.Parse(v.Parameters["LeftFlag"]) != oShape.Left)
                                     {
                                         v.bCorrect = true;
-                                        break;
                                     }
+                                    // Only the first table is recorded and compared.
+                                    break;
                                 }
                             }
                         }
