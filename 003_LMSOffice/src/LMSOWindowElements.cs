@@ -241,7 +241,8 @@ namespace LMSOffice
       }
       else if (sType == sCType && cType.Id == ControlType.MenuItem.Id)
       {
-        sValue = ae.GetCurrentPropertyValue(ValuePattern.ValueProperty).ToString();
+        object oValue = ae.GetCurrentPropertyValue(ValuePattern.ValueProperty);
+        sValue = oValue == AutomationElement.NotSupported ? ae.Current.Name : oValue.ToString();
         bFound = true;
         object o;
         // When the item supports toggling, its checked state replaces the value read above.
@@ -259,7 +260,8 @@ namespace LMSOffice
       }
       else if (sType == sCType && cType.Id == ControlType.Text.Id)
       {
-        sValue = ae.GetCurrentPropertyValue(ValuePattern.ValueProperty).ToString();
+        object oValue = ae.GetCurrentPropertyValue(ValuePattern.ValueProperty);
+        sValue = oValue == AutomationElement.NotSupported ? ae.Current.Name : oValue.ToString();
         bFound = true;
       }
       else if (sType == sCType && cType.Id == ControlType.ToolBar.Id)
