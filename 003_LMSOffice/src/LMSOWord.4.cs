@@ -368,9 +368,9 @@ namespace LMSOffice
                                 }
                                 else
                                 {
-                                    // The insert position is taken from the start line and length
-                                    // of the deleted procedure.
-                                    VBComponent.CodeModule.InsertLines(procedureIndex + procedureLength - 1, GetMacroText(sMacroName, sParameter, sUserMacroName));
+                                    // The new text goes in at the start line of the deleted
+                                    // procedure.
+                                    VBComponent.CodeModule.InsertLines(procedureIndex, GetMacroText(sMacroName, sParameter, sUserMacroName));
                                     sMacro = string.Format("{0}.{1}.{2}", t.VBProject.Name, VBComponent.Name, sUserMacroName);
                                     bNeedToAdd = false;
                                     break;
