@@ -239,8 +239,9 @@ namespace LMSOffice
                 word.DisplayAlerts = WdAlertLevel.wdAlertsNone;
                 dontshow = true;
             }
-            // Word opens the file as a visible document.
-            word.Documents.Open(filePath, Visible: true);
+            // Word opens the file with the requested visibility. The caller passes the window's
+            // visibility as saved too, so saved does not make it read-only.
+            word.Documents.Open(filePath, Visible: visible);
             if (dontshow)
             {
                 // Alerts are restored only when they were changed, which is the PDF case.
