@@ -99,7 +99,7 @@ namespace LMSOffice
                     // Leading whitespace is trimmed here, unlike ParagraphStartWith.
                     if (par.Range.Text.Trim().StartsWith(v.Parameters["StartsWith"]))
                     {
-                        if (par.Style == style)
+                        if (((WORD.Style)par.Style).NameLocal == style.NameLocal)
                         {
                             v.bCorrect = true;
                         }
