@@ -133,7 +133,7 @@ namespace LMSOffice
                         {
                             if (vTemplate.BuildingBlockEntries.Item(index).Name == v.Parameters["QuickPartEntryName"])
                             {
-                                v.bCorrect = false;
+                                v.bCorrect = true;
                                 break;
                             }
                             index++;
@@ -249,7 +249,7 @@ namespace LMSOffice
                                 found++;
                             if (item.Tables[1].Rows.Count.ToString() == v.Parameters["NumberOfRows"])
                                 found++;
-                            if ((found == 3 && v.Parameters["Borders"] == "false") || found == 5)
+                            if ((found == 3 && v.Parameters["Borders"] == "false" && item.Tables[1].Borders.Enable != 1) || found == 5)
                                 correct = 0;
                         }
                     }
@@ -280,8 +280,7 @@ namespace LMSOffice
         {
             try
             {
-                // Inline pictures are only examined when the document has no floating shapes at
-                // all, so one floating shape of any kind hides every inline picture.
+                // Floating shapes and inline pictures are both examined.
                 if (Doc.Shapes.Count > 0)
                 {
                     foreach (Microsoft.Office.Interop.Word.Shape shape1 in Doc.Shapes)
@@ -295,7 +294,7 @@ namespace LMSOffice
                     }
                 }
 
-                else if(Doc.InlineShapes.Count > 0)
+                if (Doc.InlineShapes.Count > 0)
                 {
                     foreach (Microsoft.Office.Interop.Word.InlineShape shape2 in Doc.InlineShapes)
                     {
@@ -406,7 +405,7 @@ namespace LMSOffice
                     v.bCorrect = true;
                 }
 
-                else if (v.Parameters["Format"] == "2" && application.Documents.OfType<Microsoft.Office.Interop.Word.Document>().FirstOrDefault(x => x.Name == string.Format("{0}.docm", v.Parameters["FileName"])) != null)
+                else if (v.Parameters["Format"] == "2" && application.Documents.OfType<Microsoft.Office.Interop.Word.Document>().FirstOrDefault(x => x.Name == string.Format("{0}.doc", v.Parameters["FileName"])) != null)
                 {
                     v.bCorrect = true;
                 }
@@ -461,9 +460,10 @@ namespace LMSOffice
         {
             try
             {
-                foreach (Microsoft.Office.Interop.Word.HeadingStyle x in Doc.Styles)
+                foreach (Microsoft.Office.Interop.Word.TableOfContents toc in Doc.TablesOfContents)
+                foreach (Microsoft.Office.Interop.Word.HeadingStyle x in toc.HeadingStyles)
                 {
-                    if (x.Style.ToString() == v.Parameters["StyleName"] || (x.Style.ToString() == v.Parameters["StyleName"] && x.Level.ToString() == v.Parameters["Level"]))
+                    if (x.Style.ToString() == v.Parameters["StyleName"] && x.Level.ToString() == v.Parameters["Level"])
                     {
                         v.bCorrect = true;
                     }
@@ -583,7 +583,7 @@ namespace LMSOffice
                     // key never throws here.
                     if (v.Parameters.ContainsKey("applyToAllOpenedDocs"))
                     {
-                        if (Doc.Styles.OfType<Microsoft.Office.Interop.Word.Style>().FirstOrDefault(x => x.NameLocal == v.Parameters["StyleName"]) != null && v.Parameters["applyToAllOpenedDocs"] == "true")
+                        if (v.Parameters["applyToAllOpenedDocs"] == "true" && Doc.Application.Documents.OfType<Document>().Any(d => d.Styles.OfType<Microsoft.Office.Interop.Word.Style>().FirstOrDefault(x => x.NameLocal == v.Parameters["StyleName"]) != null))
                         {
                             v.bCorrect = true;
                         }
