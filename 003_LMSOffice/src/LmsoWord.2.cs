@@ -101,11 +101,11 @@ namespace LMSOffice
                             {
                                 v.Parameters["TotPar"] = v.Parameters["ContP"]; // Store the total number of paragraphs located below the “PARA” paragraph
                             }
-                            else if (int.Parse(v.Parameters["TotPar"]) == int.Parse(v.Parameters["ContP"]) + int.Parse(v.Parameters["NumParag"]))
+                            else if (v.Parameters["TotPar"] != "" && int.Parse(v.Parameters["ContP"]) == int.Parse(v.Parameters["TotPar"]) + int.Parse(v.Parameters["NumParag"]))
                             {
                                 v.bCorrect = true; // Can validate with the specified number of new paragraphs in this validation
                             }
-                            else if (int.Parse(v.Parameters["TotPar"]) < int.Parse(v.Parameters["ContP"]))
+                            else if (v.Parameters["TotPar"] != "" && int.Parse(v.Parameters["TotPar"]) > int.Parse(v.Parameters["ContP"]))
                             {
                                 v.Parameters["TotPar"] = v.Parameters["ContP"];
                             }
@@ -361,7 +361,7 @@ namespace LMSOffice
                         // AuxCont moves forward at most once per poll, so each text must still be
                         // on the clipboard when a poll runs. For example, with three texts at
                         // least three polls are needed.
-                        if (sClipboard.IndexOf(ValuesSplit[iAuxCont]) >= 0)
+                        if (iAuxCont < ValuesSplit.Count() && sClipboard.IndexOf(ValuesSplit[iAuxCont]) >= 0)
                         {
                             v.Parameters["AuxCont"] = (1 + int.Parse(v.Parameters["AuxCont"])).ToString();
                         }
@@ -397,7 +397,7 @@ namespace LMSOffice
                         // The current expected text must be both on the clipboard and in the
                         // document body during the same poll before the index moves to the next
                         // one.
-                        if (v.Parameters["TetxtClip"].IndexOf(ValuesSplit[iAuxCont]) >= 0
+                        if (iAuxCont < ValuesSplit.Count() && v.Parameters["TetxtClip"].IndexOf(ValuesSplit[iAuxCont]) >= 0
                             && v.Parameters["TExtDoc"].IndexOf(ValuesSplit[iAuxCont]) >= 0)
                         {
                             v.Parameters["AuxCont"] = (1 + int.Parse(v.Parameters["AuxCont"])).ToString();
@@ -2386,7 +2386,7 @@ namespace LMSOffice
                                 }
                             }
                         }
-                        if (!TypeReview)
+                        if (TypeReview)
                         {
                             v.bCorrect = true;
                         }
@@ -2423,12 +2423,11 @@ namespace LMSOffice
                                 if (item.Range.Text.Trim(new char[] { '\t', '\r' }).Replace("\t", string.Empty)
                                     .Contains(v.Parameters["FirstElementList"]))
                                 {
-                                    ConvertUnistsInverst(float.Parse(v.Parameters["SizeHanging"])
-                                        , (int)LMSOConvertToNumber.OfFloatToPointsNegative).ToString();
+                                    string valueLeftHanging = (Math.Round(Math.Abs(Decimal.Parse(ConvertUnistsInverst(float.Parse(v.Parameters["SizeHanging"])
+                                        , (int)LMSOConvertToNumber.OfFloatToPointsNegative).ToString())))).ToString();
                                     // The list paragraph containing FirstElementList must also
                                     // have line spacing equal to spacing lines converted to
                                     // points. Its left indent is kept as the reference.
-                                    string valueLeftHanging = (Math.Round(Math.Abs((item.Format.FirstLineIndent)))).ToString();
 
                                     if ((Math.Round(Math.Abs((item.Format.FirstLineIndent)))).ToString().Equals(valueLeftHanging))
                                     {
@@ -2502,7 +2501,7 @@ namespace LMSOffice
                         if (v.bAsynchronousValidation && wordDoc.FullName.IndexOf(v.Parameters["OpenDoc"], StringComparison.OrdinalIgnoreCase) >= 0)
                         {
                             // The student opened the file specified in the validation
-                            v.Parameters.Add("NivVal", "");
+                            v.Parameters["NivVal"] = "";
                         }
                         if (v.Parameters.ContainsKey("NivVal"))
                         {
