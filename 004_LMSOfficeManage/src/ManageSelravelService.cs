@@ -24,7 +24,7 @@ namespace LMSOfficeManage
                     {
                         // Strips the "%1" argument placeholder so that only the executable path
                         // remains.
-                        result = path.Replace("\"%1\"", "").Trim();
+                        result = path.Replace("\"%1\"", "").Trim().Trim('"');
                     }
                 }
             }

@@ -103,7 +103,7 @@ namespace LMSOfficeWinService
         /// </summary>
         private static string GetAppPath()
         {
-            return new ManageSelravelService().GetSelravelPath()?.Trim('"');
+            return new ManageSelravelService().GetSelravelPath();
         }
 
         private static JAppSession Start(string sPath, string sArguments)

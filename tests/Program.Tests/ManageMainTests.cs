@@ -145,16 +145,21 @@ namespace Program.Tests
             Directory.CreateDirectory(folder);
             // Of another version than the library, as every assembly built here is 1.0.0.0.
             File.Copy(typeof(JObject).Assembly.Location, Path.Combine(folder, "LMSOfficeWinService.exe"), true);
-            using (var cmd = Registry.ClassesRoot.CreateSubKey(@"lmso\shell\open\command"))
+            string app = Path.Combine(folder, "LMSOfficeApp.exe");
+            // The handler's path as it is usually registered, in quotes, and bare.
+            foreach (string command in new[] { "\"" + app + "\" \"%1\"", app + " \"%1\"" })
             {
-                cmd.SetValue("", Path.Combine(folder, "LMSOfficeApp.exe") + " \"%1\"");
+                using (var cmd = Registry.ClassesRoot.CreateSubKey(@"lmso\shell\open\command"))
+                {
+                    cmd.SetValue("", command);
+                }
+
+                var result = Run("GetJServiceVersion");
+
+                Assert.True((bool)result["Successfully"], (string)result["Message"]);
+                var expected = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(JObject).Assembly.Location).FileVersion;
+                Assert.Equal(expected, (string)JObject.Parse((string)result["Result"])["Version"]);
             }
-
-            var result = Run("GetJServiceVersion");
-
-            Assert.True((bool)result["Successfully"], (string)result["Message"]);
-            var expected = System.Diagnostics.FileVersionInfo.GetVersionInfo(typeof(JObject).Assembly.Location).FileVersion;
-            Assert.Equal(expected, (string)JObject.Parse((string)result["Result"])["Version"]);
         }
 
         [Fact]
