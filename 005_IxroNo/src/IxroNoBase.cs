@@ -660,9 +660,9 @@ namespace IxroNo
                         ExcelCoreTable = "Table";
                         ExcelCoreSheerHoja = "Sheet";
                         ExcelCoreConditionalF = "Conditional Formatting";
-                        // This value differs in form between the languages ("=AVERAGE.SI",
-                        // "=PROMEDIO.SI", "=AVERAGEIF"). It is used exactly as written.
-                        ExcelCorePromSi = "=AVERAGE.SI";
+                        // This value differs in form between the languages ("=AVERAGEIF",
+                        // "=PROMEDIO.SI"). It is used exactly as written.
+                        ExcelCorePromSi = "=AVERAGEIF";
                         ExcelCoreChartGrafic = "Chart";
                         ExcelCoreTheme = "Modify Theme";
                         ExcelCorePaste = "Paste";
@@ -913,7 +913,7 @@ namespace IxroNo
                         ExcelCoreDelimited = "";
                         ExcelCoreRibbon = "Ruy-băng";
                         // This is the value stored for the font group label in this language.
-                        ExcelCoreFontGroup = "Hình minh họa";
+                        ExcelCoreFontGroup = "Phông";
                         ExcelCoreWinRecorMacro = "Ghi Macro";
                         ExcelCoreNameMacro = "Tên Macro:";
                         ExcelCoreExcelOption = "Tùy chọn Excel";
@@ -1131,7 +1131,7 @@ namespace IxroNo
                 case MINETRAEnums.MINETRAEnumLanguages.VNM:
                     {
                         ExcelExpertOp1Sample1 = "";
-                        ExcelExpertEvaluateFormula = "Đánh giá Công yhức";
+                        ExcelExpertEvaluateFormula = "Đánh giá Công thức";
                         ExcelExpertAdvancedFilter = "Lọc Nâng cao";
                         ExcelExpertSheet = "Trang_tính1!";
                         ExcelExpertResolveConflicts = "";
@@ -1424,7 +1424,7 @@ namespace IxroNo
                         OfficeTheme = "Tema de Office:";
                         EmptyFolders = "Vaciar la carpeta Elementos eliminados al salir de Outlook";
                         NewContact = "Contacto";
-                        Properties = "Propidades";
+                        Properties = "Propiedades";
                         SingaturesAndStat = "Firmas y plantilla";
                         Custom = "Personalizar";
                         ContactGroup = "Grupo de contactos";
@@ -1457,7 +1457,7 @@ namespace IxroNo
                         Archive = "Propiedades";
                         RulesAlerts = "Reglas y alertas";
                         OutlookReplyAutomatic = "Automatic Replies";
-                        SelectMember = "Selccionar miembros";
+                        SelectMember = "Seleccionar miembros";
 
                         PrintPreview = "Vista preliminar";
                         View = "Detalle";
