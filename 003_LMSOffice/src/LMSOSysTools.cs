@@ -698,7 +698,7 @@ namespace LMSOffice
                     dict.Add(LMSOEnumWindows.ConditionalFmt, "Trình quản lý Quy tắc Định dạng có Điều kiện");
                     dict.Add(LMSOEnumWindows.ExcelOptions, "Tùy chọn Excel");
                     dict.Add(LMSOEnumWindows.ErrorChecking2, "Kiểm tra Lỗi");
-                    dict.Add(LMSOEnumWindows.EvaluateFormula, "Đánh giá Công yhức");
+                    dict.Add(LMSOEnumWindows.EvaluateFormula, "Đánh giá Công thức");
                     dict.Add(LMSOEnumWindows.AdvancedFilter, "Lọc Nâng cao");
                     dict.Add(LMSOEnumWindows.ShareWorkbook, "Chia sẻ Sổ làm việc");
                     dict.Add(LMSOEnumWindows.ResolveConflicts, "Giải quyết Xung đột");
