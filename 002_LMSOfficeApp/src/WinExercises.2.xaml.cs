@@ -236,7 +236,7 @@ namespace LMSOfficeApp
                 });
 
                 var files = exerciseInfo.FilesInfo.Where(x => x.isOpen == true);
-                files = Data.idApplication == 1 ?
+                files = Data.idApplication == (byte)OfficeApplications.Word ?
                     files.OrderByDescending(a => a.iNumber) :
                     files.OrderBy(a => a.iNumber);
 

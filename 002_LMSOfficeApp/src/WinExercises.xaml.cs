@@ -276,9 +276,9 @@ namespace LMSOfficeApp
                         bResultado = LoadPartialProgress(PartialProgressInfo, PartialProgress);
                     }
 
-                    // idApplication 5 gets Outlook-specific handling, and below it is also the
+                    // Outlook gets its own handling, and below it is also the
                     // only case where the hidden assess-only window is still positioned.
-                    if (Data.idApplication == 5)
+                    if (Data.idApplication == (byte)OfficeApplications.Outlook)
                     {
                         HandleOutlook(lTemplates);
                     }
@@ -307,7 +307,7 @@ namespace LMSOfficeApp
                             Hide();
                         }
 
-                        if (Data.action == ActionTypeProtocol.SendResultsAndAssessExercise && Data.idApplication == 5)
+                        if (Data.action == ActionTypeProtocol.SendResultsAndAssessExercise && Data.idApplication == (byte)OfficeApplications.Outlook)
                         {
                             SetWindowInitialPosition(true);
                         }
