@@ -40,10 +40,9 @@ namespace LMSOfficeApp.Code
                 IntPtr mimetype;
                 // The size passed is always 256, even when the file is shorter.
                 FindMimeFromData(0, null, buffer, 256, null, 0, out mimetype, 0);
-                System.IntPtr mimeTypePtr = mimetype;
-                string mime = Marshal.PtrToStringUni(mimeTypePtr);
+                string mime = Marshal.PtrToStringUni(mimetype);
                 // The returned string is allocated by the callee and must be freed here.
-                Marshal.FreeCoTaskMem(mimeTypePtr);
+                Marshal.FreeCoTaskMem(mimetype);
                 return mime;
             }
             catch (Exception)
