@@ -13,7 +13,7 @@ namespace LMSOffice
     public partial class LMSOAccess : LMSOOfficeApp
     {
         /// <summary>
-        /// Runs the ACC* checks of LMSOAccess.4 for the validations they check. Like
+        /// Runs the ACC* checks of LMSOAccess.Checks for the validations they check. Like
         /// LMSOAccess_Validate2, each check sets v.bCorrect only on success and never clears it.
         /// Forms and reports are looked up among the open ones, queries, tables and relations in
         /// the current database.
