@@ -17,13 +17,13 @@ namespace LMSOffice
         /// The expected value arrives as a string, so the chart's numeric style or colour is
         /// converted to text before comparing.
         /// </summary>
-        private bool fw(string x)
+        private bool MatchesChartStyle(string x)
         {
             return StringExtensions.IsEqualTo(excel.Application.ActiveChart.ChartStyle.ToString(), x);
         }
         /// <summary>
         /// Same comparison as above, but against the active chart's colour.
         /// </summary>
-        private bool fx(string c) { return StringExtensions.IsEqualTo(excel.Application.ActiveChart.ChartColor.ToString(), c); }
+        private bool MatchesChartColor(string c) { return StringExtensions.IsEqualTo(excel.Application.ActiveChart.ChartColor.ToString(), c); }
     }
 }

@@ -17,25 +17,25 @@ namespace LMSOffice
     {
         #region Validate
 
-        private sealed partial class ao
+        private sealed partial class FieldScope
         {
-            internal bool gmp(string x) { return x.Contains(@field); }
+            internal bool ContainsField(string x) { return x.Contains(@field); }
         }
 
-        private sealed partial class ap
+        private sealed partial class ExpertValidationScope
         {
             public LMSOValidation v;
-            public LMSOExcel gmq;
-            public Func<Microsoft.Office.Interop.Excel.PivotField, bool> gmr;
-            public Func<Microsoft.Office.Interop.Excel.Trendline, bool> gms;
+            public LMSOExcel lmsoExcel;
+            public Func<Microsoft.Office.Interop.Excel.PivotField, bool> functionFieldPredicate;
+            public Func<Microsoft.Office.Interop.Excel.Trendline, bool> trendlinePredicate;
             /// <summary>
             /// Matches only validations of this kind from earlier questions, with a lower number
             /// than the current one.
             /// </summary>
-            internal bool gmt(LMSOValidation val) { return (int)val.ExcelValidation == 290 && val.iNumberQuestion < v.iNumberQuestion; }
-            internal bool gmu(LMSOValidation val) { return (int)val.ExcelValidation == 302 && val.iNumberQuestion < v.iNumberQuestion; }
+            internal bool IsEarlierInsertSlicerValidation(LMSOValidation val) { return val.ExcelValidation == LMSOExcelVal.UsingDataSlicerPivotTable_InsertSlicer && val.iNumberQuestion < v.iNumberQuestion; }
+            internal bool IsEarlierGroupingDataValidation(LMSOValidation val) { return val.ExcelValidation == LMSOExcelVal.GroupPivotTableData_GroupingData && val.iNumberQuestion < v.iNumberQuestion; }
 
-            internal void gmv(Microsoft.Office.Core.COMAddIn item)
+            internal void CheckPowerPivotAddIn(Microsoft.Office.Core.COMAddIn item)
             {
                 // Spaces are removed first, so "Power Pivot" and "PowerPivot" both match. The
                 // add-in must also be connected (loaded), not just installed. This only ever sets
@@ -46,47 +46,47 @@ namespace LMSOffice
                 }
             }
 
-            internal bool gmw(LMSOValidation val) { return (int)val.ExcelValidation == 581 && val.iNumberQuestion < v.iNumberQuestion; }
+            internal bool IsEarlierShowHistoryValidation(LMSOValidation val) { return val.ExcelValidation == LMSOExcelVal.ShowingHistoryChanges_Showing && val.iNumberQuestion < v.iNumberQuestion; }
             /// <summary>
             /// Matches this kind in any other question, earlier or later, but never the current
             /// one.
             /// </summary>
-            internal bool gmx(LMSOValidation validation) { return (int)validation.ExcelValidation == 601 && !(validation.iNumberQuestion == v.iNumberQuestion); }
-            internal bool gmy(LMSOValidation validation) { return (int)validation.ExcelValidation == 601 && !(validation.iNumberQuestion == v.iNumberQuestion); }
-            internal bool gmz(LMSOValidation validation) { return (int)validation.ExcelValidation == 602 && !(validation.iNumberQuestion == v.iNumberQuestion); }
-            internal bool gna(LMSOValidation val) { return (int)val.ExcelValidation == 615 && !(val.iNumberQuestion == v.iNumberQuestion); }
-            internal bool gnb(LMSOValidation val) { return (int)val.ExcelValidation == 641 && val.iNumberQuestion < v.iNumberQuestion; }
+            internal bool IsOtherShowHideCommentValidationForCount(LMSOValidation validation) { return validation.ExcelValidation == LMSOExcelVal.UsingComments_ShowHideComment && !(validation.iNumberQuestion == v.iNumberQuestion); }
+            internal bool IsOtherShowHideCommentValidationForFirst(LMSOValidation validation) { return validation.ExcelValidation == LMSOExcelVal.UsingComments_ShowHideComment && !(validation.iNumberQuestion == v.iNumberQuestion); }
+            internal bool IsOtherShowAllCommentsValidation(LMSOValidation validation) { return validation.ExcelValidation == LMSOExcelVal.UsingComments_ShowAllComments && !(validation.iNumberQuestion == v.iNumberQuestion); }
+            internal bool IsOtherRegionalConfigurationValidation(LMSOValidation val) { return val.ExcelValidation == LMSOExcelVal.ChangeRegionalConfiguration && !(val.iNumberQuestion == v.iNumberQuestion); }
+            internal bool IsEarlierOpenCloseCommandBarValidation(LMSOValidation val) { return val.ExcelValidation == LMSOExcelVal.UsingAccessibilityChecker_OpenCloseCommandBar && val.iNumberQuestion < v.iNumberQuestion; }
             /// <summary>
             /// Selected must parse with Convert.ToBoolean ("True"/"False"); otherwise it throws.
             /// </summary>
-            internal bool gnc(PivotItem y) { return y.Visible == Convert.ToBoolean(v.Parameters["Selected"]); }
+            internal bool MatchesSelected(PivotItem y) { return y.Visible == Convert.ToBoolean(v.Parameters["Selected"]); }
             /// <summary>
             /// The interior colour is compared as its text form against the parameter.
             /// </summary>
-            internal bool gnd(FormatCondition x) { return (bool)(((dynamic)x.Interior.Color).ToString() == v.Parameters["HighlightColorApply"]); }
-            internal bool gne(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
+            internal bool HasHighlightColor(FormatCondition x) { return (bool)(((dynamic)x.Interior.Color).ToString() == v.Parameters["HighlightColorApply"]); }
+            internal bool IsSheetNamedForLinkingData(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
             /// <summary>
             /// Cells with no formula are skipped, and a partial match on the link text is enough.
             /// </summary>
-            internal bool gnf(Range item) { return (bool)(item.FormulaLocal != null && item.FormulaLocal.ToString().Contains(v.Parameters["Link"])); }
-            internal bool gng(Range item) { return (bool)(item.NumberFormatLocal != null && item.NumberFormatLocal.ToString().Equals(v.Parameters["FormatSource"])); }
-            internal bool gnh(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
-            internal bool gni(Microsoft.Office.Interop.Excel.PivotField x) { return x.Name == v.Parameters["FunctionField"]; }
-            internal bool gnj(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
-            internal bool gnk(Microsoft.Office.Interop.Excel.PivotField x) { return x.Name.ToString() == v.Parameters["AxisCategory"]; }
-            internal bool gnl(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
+            internal bool ContainsLink(Range item) { return (bool)(item.FormulaLocal != null && item.FormulaLocal.ToString().Contains(v.Parameters["Link"])); }
+            internal bool HasSourceNumberFormat(Range item) { return (bool)(item.NumberFormatLocal != null && item.NumberFormatLocal.ToString().Equals(v.Parameters["FormatSource"])); }
+            internal bool IsSheetNamedForFunctionField(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
+            internal bool IsFunctionField(Microsoft.Office.Interop.Excel.PivotField x) { return x.Name == v.Parameters["FunctionField"]; }
+            internal bool IsSheetNamedForPivotChart(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
+            internal bool IsAxisCategoryField(Microsoft.Office.Interop.Excel.PivotField x) { return x.Name.ToString() == v.Parameters["AxisCategory"]; }
+            internal bool IsSheetNamedForTrendline(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
             /// <summary>
             /// Period and type must both match, each compared as text.
             /// </summary>
-            internal bool gnm(Microsoft.Office.Interop.Excel.Trendline y) { return y.Period.ToString() == v.Parameters["Period"] && y.Type.ToString() == v.Parameters["TrendLineType"]; }
-            internal bool gnn(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
+            internal bool MatchesTrendline(Microsoft.Office.Interop.Excel.Trendline y) { return y.Period.ToString() == v.Parameters["Period"] && y.Type.ToString() == v.Parameters["TrendLineType"]; }
+            internal bool IsSheetNamedForRunMacro(Worksheet x) { return x.Name == v.Parameters["SheetName"]; }
 
             /// <summary>
             /// Scans every VBA component and returns true at the first one whose full code contains
             /// both NameComponent and Line1. Any exception while reading a component ends the whole
             /// scan with false; it does not move on to the next component.
             /// </summary>
-            internal bool gno(dynamic Codess)
+            internal bool ContainsMacroCode(dynamic Codess)
             {
                 {
                     foreach (dynamic c in Codess.VBComponents)
@@ -128,8 +128,8 @@ namespace LMSOffice
             /// Line1 is expected to look like "Size = 12", and only the text after the first '=' is
             /// compared ("12"). If there is no '=', Split gives one element and [1] throws.
             /// </summary>
-            internal bool gnp(Range r) { return (bool)r.Font.Size.ToString().Equals(v.Parameters["Line1"].Split('=')[1].Trim()); }
-            internal bool gnq(string s) { return s.Contains(v.Parameters["FunctionLanguage"]); }
+            internal bool HasMacroFontSize(Range r) { return (bool)r.Font.Size.ToString().Equals(v.Parameters["Line1"].Split('=')[1].Trim()); }
+            internal bool ContainsFunctionLanguage(string s) { return s.Contains(v.Parameters["FunctionLanguage"]); }
         }
 
         #endregion

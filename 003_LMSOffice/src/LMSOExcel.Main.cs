@@ -62,10 +62,10 @@ namespace LMSOffice
         private sealed partial class FormulaConditionCheck
         {
             public Microsoft.Office.Interop.Excel.Range range;
-            public ap gol;
+            public ExpertValidationScope scope;
         }
 
-        private sealed partial class ao
+        private sealed partial class FieldScope
         {
             public string field;
         }

@@ -46,11 +46,11 @@ namespace LMSOffice
         }
 
         /// <summary>
-        /// Expert validations. They share one scope (ap) holding the validation and this class.
+        /// Expert validations. They share one scope (ExpertValidationScope) holding the validation and this class.
         /// </summary>
         private void LMSOExcel_Expert(LMSOQuestions Question, LMSOValidation v)
         {
-            ap scope = new ap { v = v, gmq = this };
+            ExpertValidationScope scope = new ExpertValidationScope { v = v, lmsoExcel = this };
             Worksheet sheet;
             switch (v.ExcelValidation)
             {
@@ -66,8 +66,8 @@ namespace LMSOffice
                         bool bAllFields = true;
                         foreach (string field in v.Parameters["Fields"].Split('|'))
                         {
-                            ao fieldScope = new ao { field = field };
-                            if (!lPivotFields.Any(fieldScope.gmp))
+                            FieldScope fieldScope = new FieldScope { field = field };
+                            if (!lPivotFields.Any(fieldScope.ContainsField))
                                 bAllFields = false;
                         }
                         if (bAllFields)
@@ -76,14 +76,14 @@ namespace LMSOffice
                     }
                 case LMSOExcelVal.PivotTable_ChangeFunctionPivotField:
                     // The data field's name carries its function ("Sum of ...").
-                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gnh);
+                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.IsSheetNamedForFunctionField);
                     if (sheet != null)
                     {
                         foreach (PivotTable pt in (PivotTables)sheet.PivotTables())
                         {
-                            if (scope.gmr == null)
-                                scope.gmr = scope.gni;
-                            if (((PivotFields)pt.DataFields).Cast<PivotField>().Any(scope.gmr))
+                            if (scope.functionFieldPredicate == null)
+                                scope.functionFieldPredicate = scope.IsFunctionField;
+                            if (((PivotFields)pt.DataFields).Cast<PivotField>().Any(scope.functionFieldPredicate))
                                 v.bCorrect = true;
                         }
                     }
@@ -91,32 +91,32 @@ namespace LMSOffice
                 case LMSOExcelVal.PowerPivot_Activating:
                     foreach (Microsoft.Office.Core.COMAddIn item in excel.COMAddIns)
                     {
-                        scope.gmv(item);
+                        scope.CheckPowerPivotAddIn(item);
                     }
                     break;
                 case LMSOExcelVal.ChartTrendline_FormatTrendlines:
-                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gnl);
+                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.IsSheetNamedForTrendline);
                     if (sheet != null)
                     {
                         foreach (ChartObject chart in (ChartObjects)sheet.ChartObjects())
                         {
                             foreach (Series serie in (SeriesCollection)chart.Chart.SeriesCollection())
                             {
-                                if (scope.gms == null)
-                                    scope.gms = scope.gnm;
-                                if (((Trendlines)serie.Trendlines()).Cast<Trendline>().Any(scope.gms))
+                                if (scope.trendlinePredicate == null)
+                                    scope.trendlinePredicate = scope.MatchesTrendline;
+                                if (((Trendlines)serie.Trendlines()).Cast<Trendline>().Any(scope.trendlinePredicate))
                                     v.bCorrect = true;
                             }
                         }
                     }
                     break;
                 case LMSOExcelVal.BasicConditionalFormatting_SetFormatCondition:
-                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.FormatConditions.OfType<FormatCondition>().Any(scope.gnd))
+                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.FormatConditions.OfType<FormatCondition>().Any(scope.HasHighlightColor))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.ConditionalFunctions_FunctionIF:
                     {
-                        FormulaConditionCheck check = new FormulaConditionCheck { gol = scope, range = ((Worksheet)excelWB.ActiveSheet).Range[v.Parameters["Range"]] };
+                        FormulaConditionCheck check = new FormulaConditionCheck { scope = scope, range = ((Worksheet)excelWB.ActiveSheet).Range[v.Parameters["Range"]] };
                         v.Parameters["Condition"].Split('|').ToList().ForEach(check.CheckCondition);
                         break;
                     }
@@ -131,12 +131,12 @@ namespace LMSOffice
                         break;
                     }
                 case LMSOExcelVal.PivotCharts_AddPivotChart:
-                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gnj);
+                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.IsSheetNamedForPivotChart);
                     if (sheet != null)
                     {
                         foreach (ChartObject chart in (ChartObjects)sheet.ChartObjects())
                         {
-                            if (chart.Chart.PivotLayout != null && ((PivotFields)chart.Chart.PivotLayout.PivotTable.RowFields).Cast<PivotField>().Any(scope.gnk))
+                            if (chart.Chart.PivotLayout != null && ((PivotFields)chart.Chart.PivotLayout.PivotTable.RowFields).Cast<PivotField>().Any(scope.IsAxisCategoryField))
                                 v.bCorrect = true;
                         }
                     }
@@ -145,28 +145,28 @@ namespace LMSOffice
                     foreach (PivotTable pt in (PivotTables)((Worksheet)excelWB.ActiveSheet).PivotTables())
                     {
                         PivotField field = (PivotField)pt.PivotFields(v.Parameters["Field"]);
-                        if (((PivotItems)field.PivotItems()).Cast<PivotItem>().Any(scope.gnc))
+                        if (((PivotItems)field.PivotItems()).Cast<PivotItem>().Any(scope.MatchesSelected))
                             v.bCorrect = true;
                     }
                     break;
                 case LMSOExcelVal.GeneralValidation_CheckFunction:
-                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Select(r => (string)r.FormulaLocal.ToString()).Any(scope.gnq))
+                    if (((Worksheet)excelWB.ActiveSheet).UsedRange.Cells.Cast<Range>().Select(r => (string)r.FormulaLocal.ToString()).Any(scope.ContainsFunctionLanguage))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.ReferencingOtherWorksheetsFormulas_LinkingData:
                     // A cell of the sheet links to the source and keeps the source's number format.
-                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gne);
-                    if (sheet != null && sheet.UsedRange.Cells.Cast<Range>().Where(scope.gnf).Any(scope.gng))
+                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.IsSheetNamedForLinkingData);
+                    if (sheet != null && sheet.UsedRange.Cells.Cast<Range>().Where(scope.ContainsLink).Any(scope.HasSourceNumberFormat))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.Macros_Recreatemacro:
-                    if (scope.gno(excelWB.VBProject))
+                    if (scope.ContainsMacroCode(excelWB.VBProject))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.CopyMacros_RunMacro:
                     // The macro has set the font size of its Line1 on a cell of the sheet.
-                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.gnn);
-                    if (sheet != null && sheet.UsedRange.Cells.Cast<Range>().Any(scope.gnp))
+                    sheet = excelWB.Worksheets.Cast<Worksheet>().FirstOrDefault(scope.IsSheetNamedForRunMacro);
+                    if (sheet != null && sheet.UsedRange.Cells.Cast<Range>().Any(scope.HasMacroFontSize))
                         v.bCorrect = true;
                     break;
             }
@@ -315,7 +315,7 @@ namespace LMSOffice
                         break;
                     }
                 case LMSOExcelVal.Off16_CreCheckChartStyle:
-                    if (excel.ActiveChart != null && v.Parameters["ChartStyle"].Split('|').Any(fw))
+                    if (excel.ActiveChart != null && v.Parameters["ChartStyle"].Split('|').Any(MatchesChartStyle))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.Off16_CreCheckFontSchema:
@@ -336,7 +336,7 @@ namespace LMSOffice
                         break;
                     }
                 case LMSOExcelVal.Off16_CheckChartThemeStyle:
-                    if (excel.ActiveChart != null && v.Parameters["ChartStyle"].Split('|').Any(fw) && v.Parameters["ChartColor"].Split('|').Any(fx))
+                    if (excel.ActiveChart != null && v.Parameters["ChartStyle"].Split('|').Any(MatchesChartStyle) && v.Parameters["ChartColor"].Split('|').Any(MatchesChartColor))
                         v.bCorrect = true;
                     break;
                 case LMSOExcelVal.Off16_AddShapeObject:

@@ -17,11 +17,11 @@ namespace LMSOffice
             {
                 if (range.FormulaLocal != null)
                 {
-                    gol.v.bCorrect = range.FormulaLocal.ToString().Contains(condition);
+                    scope.v.bCorrect = range.FormulaLocal.ToString().Contains(condition);
                 }
                 if (range.Value2 != null)
                 {
-                    gol.v.bCorrect = range.Value2.ToString().Contains(condition);
+                    scope.v.bCorrect = range.Value2.ToString().Contains(condition);
                 }
             }
         }
@@ -32,17 +32,17 @@ namespace LMSOffice
         private sealed class WindowCaptionCollector
         {
             public List<string> listFilesWord;
-            public ap parentScope;
+            public ExpertValidationScope parentScope;
 
             internal void AddWindowCaption(string file)
             {
                 // The window is looked up by name three times; a missing or null caption skips the
                 // add, and an empty caption is also skipped.
-                if (parentScope.gmq.excel.Application.Windows[file.ToString()].Caption != null)
+                if (parentScope.lmsoExcel.excel.Application.Windows[file.ToString()].Caption != null)
                 {
-                    if (!string.IsNullOrEmpty(parentScope.gmq.excel.Application.Windows[file.ToString()].Caption.ToString()))
+                    if (!string.IsNullOrEmpty(parentScope.lmsoExcel.excel.Application.Windows[file.ToString()].Caption.ToString()))
                     {
-                        listFilesWord.Add(parentScope.gmq.excel.Application.Windows[file.ToString()].Caption.ToString());
+                        listFilesWord.Add(parentScope.lmsoExcel.excel.Application.Windows[file.ToString()].Caption.ToString());
                     }
                 }
             }
