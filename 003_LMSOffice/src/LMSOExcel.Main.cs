@@ -41,13 +41,13 @@ namespace LMSOffice
         #region Validation scope
 
         /// <summary>
-        /// The validation that the predicates of LMSOExcel.7 read. Each validation family sets it
+        /// The validation that the predicates of LMSOExcel.ParameterValidate read. Each validation family sets it
         /// before it runs them.
         /// </summary>
         private LMSOValidation v;
 
         /// <summary>
-        /// The lists that the sort check of LMSOExcel.7 fills; a new set is made for each check.
+        /// The lists that the sort check of LMSOExcel.ParameterValidate fills; a new set is made for each check.
         /// </summary>
         private SheetDataLists sheetDataLists;
         private List<string> ContenganFormula { get { return sheetDataLists.ContenganFormula; } }

@@ -9,8 +9,8 @@ namespace LMSOffice
     /// <summary>
     /// The six validation families that LMSO_Validate runs in turn. Each is a switch over
     /// v.ExcelValidation that acts only on the validations it knows, with the checks of
-    /// LMSOExcel.4, .5, .6, .7, .9 and LMSOExcel.xaml.cs. Validations that none of them knows are
-    /// left as they are.
+    /// LMSOExcel.Chart, .ExpertValidationScope, .Scopes, .ParameterValidate, .StyleChecks and
+    /// LMSOExcel.xaml.cs. Validations that none of them knows are left as they are.
     /// </summary>
     public partial class LMSOExcel : LMSOOfficeApp
     {
