@@ -312,11 +312,10 @@ namespace LMSOfficeApp
                 else 
                 {
                     SysTools.ShowMesg(MessageTypes.Error, e.Error.Message);
+                    // A started worker enables the buttons when it completes, so they stay off
+                    // while it unpacks the downloaded file.
+                    this.Enable();
                 }
-
-                // Runs straight after the worker starts, not after it finishes. The buttons can
-                // therefore be enabled again while unpacking is still under way.
-                this.Enable();
 
                
             }

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 namespace LMSOffice
 {
-    public class LMSOAccess : LMSOOfficeApp
+    public partial class LMSOAccess : LMSOOfficeApp
     {
         /// <summary>
         /// Passes only when every name in "botonesList" matches a control on the open form named

@@ -65,13 +65,15 @@ namespace LMSOffice
 
         public List<string> GetDataBaseEmptyQueriesName()
         {
-            // Keeps only queries whose SQL lacks "INTO", then takes the action target: the second
-            // word, or the third when the second is "FROM". Example: "DELETE FROM ORDERS WHERE
-            // ..." gives "ORDERS", "UPDATE STOCK SET ..." gives "STOCK". Split on a single space,
-            // so a query of one word throws when index 1 is read.
+            // Keeps only queries whose SQL lacks "INTO", then takes the action target: the word
+            // after the first "FROM" of a DELETE, the third of DROP/ALTER TABLE, else the second.
+            // Example: "DELETE * FROM ORDERS WHERE ..." gives "ORDERS", "UPDATE STOCK SET ..."
+            // gives "STOCK". Words are split on any whitespace, so a query of one word throws
+            // when index 1 is read.
             List<string> listaqueries = Listallqueries().Where(quer => !DB().QueryDefs[quer].SQL.ToString().Contains("INTO")).Select(quer => DB().QueryDefs[quer].SQL.ToString().ToUpper())
                 .Where(Query => Query.Trim().StartsWith("UPDATE".ToUpper()) || Query.Trim().StartsWith("DELETE".ToUpper()) || Query.Trim().StartsWith("ALTER".ToUpper()) || Query.Trim().StartsWith("DROP".ToUpper()) || Query.Trim().StartsWith("INSERT".ToUpper()))
-                .Select(Query => Query.Trim().Split(' ')[1] == "FROM" ? Query.Trim().Split(' ')[2] : Query.Trim().Split(' ')[1]).ToList();
+                .Select(Query => Query.Split((char[])null, StringSplitOptions.RemoveEmptyEntries))
+                .Select(w => w[0] == "DELETE" ? w[Array.IndexOf(w, "FROM") + 1] : w[1] == "TABLE" ? w[2] : w[1]).ToList();
             Marshal.ReleaseComObject(DB());
             return listaqueries;
         }
@@ -171,11 +173,11 @@ namespace LMSOffice
         {
 
             var ItemsCollection = Getsperparamsnocomment(validation.Parameters["Path"], @"[LMSVP83oo]");
-            string[] StrArr = null;//It will get every part of the splitted path
+            string[] StrArr = new string[0];//It will get every part of the splitted path
             char[] ch = new char[1]; //It will convert "\" char to char Array format
             // ChrW(92) is the backslash, so the path is split into its folder parts.
             ch[0] = Microsoft.VisualBasic.Strings.ChrW(92);
-            // Only the last path is kept; with no paths StrArr stays null and ToList throws.
+            // Only the last path is kept; with no paths the list is empty.
             foreach (var path in ItemsCollection)
             {
 

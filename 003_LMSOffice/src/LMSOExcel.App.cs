@@ -189,7 +189,7 @@ namespace LMSOffice
         }
 
         /// <summary>
-        /// Hides through the base class first, then makes every window of every open workbook
+        /// Shows through the base class first, then makes every window of every open workbook
         /// visible. This undoes the per-window hiding done when a close is cancelled. Errors are
         /// swallowed.
         /// </summary>
@@ -197,7 +197,7 @@ namespace LMSOffice
         {
             try
             {
-                base.HideAllDocuments();
+                base.ShowAllDocuments();
                 if (excel != null && excel.Workbooks.Count > 0)
                 {
                     foreach (Workbook wBook in excel.Workbooks)

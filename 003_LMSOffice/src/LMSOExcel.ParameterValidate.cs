@@ -38,7 +38,7 @@ namespace LMSOffice
 
         bool ValidateChartStyle(Workbook wbk, string x) => ((Chart)wbk.Sheets[v.Parameters["SheetName"]]).ChartStyle.ToString().Equals(x);
 
-        bool ValidateRangeText(Range range, string s) => range != null && (range.FormulaLocal.ToString().Replace(" ", "").Contains(s.Replace(" ", "")) || range.Value2.ToString().Replace(" ", "").Equals(s.Replace(" ", "")));
+        bool ValidateRangeText(Range range, string s) => range != null && (range.FormulaLocal.ToString().Replace(" ", "").Contains(s.Replace(" ", "")) || range.Value2 != null && range.Value2.ToString().Replace(" ", "").Equals(s.Replace(" ", "")));
 
         #region parameter Validate
 

@@ -10,8 +10,8 @@ namespace LMSOffice
         private sealed partial class FormulaConditionCheck
         {
             /// <summary>
-            /// Value2 is tested after FormulaLocal, so when both are non-null its verdict
-            /// overwrites the formula verdict. The flag is left unchanged only when both are null.
+            /// The cell passes when its formula or its value holds the condition; Value2 is
+            /// tested only when the formula did not pass. The flag is left unchanged when both are null.
             /// </summary>
             internal void CheckCondition(string condition)
             {
@@ -19,7 +19,7 @@ namespace LMSOffice
                 {
                     scope.v.bCorrect = range.FormulaLocal.ToString().Contains(condition);
                 }
-                if (range.Value2 != null)
+                if (range.Value2 != null && !scope.v.bCorrect)
                 {
                     scope.v.bCorrect = range.Value2.ToString().Contains(condition);
                 }

@@ -614,7 +614,8 @@ namespace LMSOffice
         CreatingModifyingCellStyles_ApplyCellStyles = 0x344,
         CreatingModifyingCellStyles_ModifyCellStyle = 0x345,
         CreatingModifyingCellStyles_CreateNewCellStyle = 0x346,
-        CustomColorFormats = 819,
+        // 819 is WorkingWithDecimalPointAndThousandsSeparate's; numbered on past the highest code.
+        CustomColorFormats = 2082,
         WhatIfAnalysis_UsingManualWhatIfAnalysis = 0x355,
         PivotCharts_AddPivotChart = 0x40e,
         PivotCharts_AddPivotChartDataFields = 0x40f,

@@ -76,11 +76,10 @@ namespace LMSOffice
                                     }
                                     try
                                     {
-                                        // This second check overwrites bCorrect from the first try
-                                        // block, so the final verdict for notes is a
-                                        // case-insensitive substring test after turning brackets
-                                        // and dashes into spaces.
-                                        v.bCorrect = item.Body != null && item.Body.ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().Contains(v.Parameters["NewFieldValue"].Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().ToUpper());
+                                        // This second check keeps a match of the first try
+                                        // block, and otherwise accepts a case-insensitive
+                                        // substring after turning brackets and dashes into spaces.
+                                        v.bCorrect = v.bCorrect || item.Body != null && item.Body.ToString().Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().Contains(v.Parameters["NewFieldValue"].Trim(' ').Replace('(', ' ').Replace(')', ' ').Replace('-', ' ').Trim().ToUpper().ToUpper());
                                     }
                                     catch (Exception ex)
                                     {

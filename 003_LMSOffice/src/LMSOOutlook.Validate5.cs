@@ -1406,10 +1406,9 @@ namespace LMSOffice
                             break;
                         // Verify if the form Options is open
                         case LMSOOutlookVal.ModifiedColorSchemeFile:
-                            // Two-phase check. Outlook Options seen first. Afterwards the || in
-                            // the condition below binds loosest, so the Options title alone being
-                            // active passes for any combo box, whether or not the theme value
-                            // matches.
+                            // Two-phase check. Outlook Options seen first. Afterwards the Office
+                            // Theme combo box must hold the theme value while the Options window
+                            // is active.
                             if ((outExplorer != null) && (v.Parameters.ContainsKey("Win")))
                             {
                                 // Get hWnd Outlook
@@ -1435,7 +1434,7 @@ namespace LMSOffice
                                         // Verify if the value of element is equal to the parameter "Office Background"
                                         if ((oAEI.Name == autoText.OfficeTheme) &&
                                             ((aec.GetCurrentPropertyValue(ValuePattern.ValueProperty)).ToString() ==
-                                             v.Parameters["ThemeOffice"]) || InspectWindows.GetActiveWindowTitle().IndexOf(autoText.OutlookOptions) >= 0)
+                                             v.Parameters["ThemeOffice"]) && InspectWindows.GetActiveWindowTitle().IndexOf(autoText.OutlookOptions) >= 0)
                                         {
                                             // The first combo box that satisfies the condition
                                             // passes.

@@ -970,11 +970,12 @@ namespace LMSOffice
                             // A "FriendlyN" value whose text is a case-insensitive prefix of a
                             // template to clear is deleted together with its "TemplateN" and
                             // "ThumbnailN" siblings. The false argument keeps a missing sibling
-                            // from throwing.
+                            // from throwing. A deleted value is compared with no further template.
                             if ((sValueName.StartsWith("Friendly") == true) && (str.StartsWith(s, StringComparison.OrdinalIgnoreCase))) {
                                 rkeyVersionApp.DeleteValue(sValueName, false);
                                 rkeyVersionApp.DeleteValue(sValueName.Replace("Friendly", "Template"), false);
                                 rkeyVersionApp.DeleteValue(sValueName.Replace("Friendly", "Thumbnail"), false);
+                                break;
                             }
                             // "Item Metadata N" values are matched when they contain the
                             // template's file name without extension. The matching "Item N" value
@@ -982,6 +983,7 @@ namespace LMSOffice
                             if ((sValueName.StartsWith("Item Metadata ") == true) && (s.IndexOf(Path.GetFileNameWithoutExtension(str), StringComparison.OrdinalIgnoreCase) > -1)) {
                                 rkeyVersionApp.DeleteValue(sValueName, false);
                                 rkeyVersionApp.DeleteValue(sValueName.Replace("Item Metadata ", "Item "), false);
+                                break;
                             }
                         }
                     }

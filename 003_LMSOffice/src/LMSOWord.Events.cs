@@ -455,7 +455,7 @@ namespace LMSOffice
         {
             try
             {
-                base.HideAllDocuments();
+                base.ShowAllDocuments();
                 if (word == null || word.Documents.Count <= 0) return;
                 foreach (Document doc in word.Documents)
                 {

@@ -148,14 +148,15 @@ namespace LMSOffice
                     {
                         // The templates folder is read from the current user's Word options key,
                         // once per validation, and cached in RutaTem. If the key or the
-                        // PersonalTemplates value is missing, RutaTem holds null.
+                        // PersonalTemplates value is missing, RutaTem is the user's Templates
+                        // folder below the application data folder.
                         string sRutaTemplates = "Software\\Microsoft\\Office\\15.0\\Word\\Options";
-                        string sRutaTemplatesValue = null;
+                        string sRutaTemplatesValue = "Microsoft\\Templates";
                         using (RegistryKey regKey = Registry.CurrentUser.OpenSubKey(sRutaTemplates, true))
                         {
                             if (regKey != null)
                             {
-                                sRutaTemplatesValue = (string)regKey.GetValue("PersonalTemplates"); // Get The path with the environment variable!!
+                                sRutaTemplatesValue = (string)regKey.GetValue("PersonalTemplates", sRutaTemplatesValue); // Get The path with the environment variable!!
                             }
                         }
                         v.Parameters.Add("RutaTem", sRutaTemplatesValue);

@@ -1,6 +1,8 @@
 using System;
+using System.Linq;
 using LMSOEnums;
 using LMSOffice;
+using Microsoft.Win32;
 using Xunit;
 
 namespace Program.Tests
@@ -51,6 +53,36 @@ namespace Program.Tests
         {
             var ex = Assert.Throws<Exception>(() => LMSOSysTools.GetOfficeAppEquivalentVersion(OfficeVersionsApplication.Word2013));
             Assert.Equal("Equivalent version not found", ex.Message);
+        }
+
+        [Fact]
+        public void ClearUsedTemplates_removes_every_recent_entry_of_the_templates()
+        {
+            // Both entries name the first template; the second template is still compared after
+            // the first entry is deleted.
+            TempRegistry.Reset();
+            const string recent = @"Software\Microsoft\Office\16.0\Word\Recent Templates";
+            using (var key = Registry.CurrentUser.CreateSubKey(recent))
+            {
+                key.SetValue("Friendly1", "Report");
+                key.SetValue("Template1", @"C:\Templates\Report.dotx");
+                key.SetValue("Item Metadata 2", "<Metadata><Title>Report</Title></Metadata>");
+                key.SetValue("Item 2", @"C:\Templates\Report.dotx");
+            }
+
+            LMSOSysTools.ClearUsedTemplates("16.0", "Word", new[] { "Report.dotx", "Budget.dotx" });
+
+            using (var key = Registry.CurrentUser.OpenSubKey(recent))
+            {
+                Assert.Empty(key.GetValueNames());
+            }
+        }
+
+        [Fact]
+        public void Every_Excel_validation_has_a_code_of_its_own()
+        {
+            // 002 casts the exam's idValidation to LMSOExcelVal and shows the validation's name.
+            Assert.Equal(Enum.GetNames(typeof(LMSOExcelVal)).Length, Enum.GetValues(typeof(LMSOExcelVal)).Cast<short>().Distinct().Count());
         }
     }
 }
