@@ -495,7 +495,7 @@ namespace LMSOffice
                  // style is then read from the current selection, wherever it is.
                  if (Doc.Application.Documents.OfType<Microsoft.Office.Interop.Word.Document>().FirstOrDefault(x => x.Name.Contains(v.Parameters["NameDocument"])) != null)
                 {
-                    if (Doc.Application.Selection.Range.get_Style().ToString() == v.Parameters["StyleName"] && (Doc.Application.Selection.Range.get_Style().ToString() == v.Parameters["StyleName"] && Doc.Application.Selection.Range.ParagraphFormat.OutlineLevel.ToString() == v.Parameters["Level"]))
+                    if (Doc.Application.Selection.Range.get_Style().ToString() == v.Parameters["StyleName"] && Doc.Application.Selection.Range.ParagraphFormat.OutlineLevel.ToString() == v.Parameters["Level"])
                     {
                         v.bCorrect = true;
                     }
